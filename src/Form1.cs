@@ -13,6 +13,16 @@ namespace TALNETRA
         /// once, when the form is created.
         /// </summary>
         string PATH = System.Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "\\" + "registerTestDump.txt.";
+
+        SerialInterface adapter;
+        Motor motor;
+        DataConverter converter;
+        TextBox[][] MemoryGrid;
+        TextBox[] RWInputTextBox, RWOutputTextBox, RWNameTextBox, RWDataTypeTextBox, RWAddrTextBox;
+        TextBox[] RONameTextBox, RODataTypeTextBox, ROAddrTextBox, ROActualValTextBox, RODataInChipTextBox;
+        double[] RWInputTextBoxValues;
+        string FaultCheckingMode;
+        int monitorTimerTickDivider;
         #region Form1
         /// <summary>
         /// InitializeComponent must run first, because every control named below is created there.
