@@ -616,9 +616,8 @@ namespace TALNETRA
                 MemoryGrid[15][i].Text = memValues[i].ToString("X2");
             }
 
-            // The loop stops at row 14, so case 15 below never runs. Row 15 is filled only by the
-            // read above the loop.
-            for (int i = 0; i < 15; i++)
+            // The loop covers all sixteen rows; row 15 reads its ten registers in case 15 below.
+            for (int i = 0; i < 16; i++)
             {
                 switch (i)
                 {
@@ -656,8 +655,7 @@ namespace TALNETRA
                     byte reg = (byte)(16 * i + j);
                     switch (reg)
                     {
-                        // These registers are never copied into the grid; only 190 and 191 can
-                        // occur, because rows stop at 14.
+                        // These registers are never copied into the grid.
                         case 190:   //read LSB
                         case 191:   //read MSB
                         case 250:   //write LSB

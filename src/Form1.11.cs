@@ -117,7 +117,7 @@ namespace TALNETRA
                                     ((regIndex + regBlockIndex >= 128) && (regIndex + regBlockIndex <= 145)) ||
                                     (regIndex + regBlockIndex == 152 || regIndex + regBlockIndex == 153) ||
                                     ((regIndex + regBlockIndex >= 157) && (regIndex + regBlockIndex <= 189)) ||
-                                    ((regIndex + regBlockIndex >= 224) && (regIndex + regBlockIndex <= 242)))
+                                    ((regIndex + regBlockIndex >= 224) && (regIndex + regBlockIndex <= 241)))
                                 { continue; }
                                 // A cell turned red stays red in later loops until
                                 // ClearErrorsButton resets it. errors counts every mismatch, so
@@ -350,8 +350,7 @@ namespace TALNETRA
 
         private void ClearErrorsButton_Click(object sender, EventArgs e)
         {
-            // These exception ranges match the ones skipped in OriginalRegisterTest, except that
-            // the last one ends at 241 here and at 242 there, so register 242 is reset to white.
+            // These exception ranges match the ones skipped in OriginalRegisterTest.
             for (int i = 0; i < 256; i++)
             {
                 //Readonly/Failsafe, PWM and Other Exceptions

@@ -677,9 +677,9 @@ namespace TALNETRA
                                 break;
                             //TIME_ADJ
                             case 79:
-                                // Signed and scaled by 16384. Example: -1 gives -16384.
+                                // Signed and scaled by 8192. Example: -1 gives -8192.
                                 MessageBox.Show("[TIME_ADJ]: -4 - 4\r\n" +
-                                                "data in chip = input*16384\r\n" +
+                                                "data in chip = input*8192\r\n" +
                                                 "[TIP]",
                                                 "Help", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 break;

@@ -421,7 +421,7 @@ namespace TALNETRA
                     }
                     else
                     {
-                        if ((fault_result[0] & 0x7f) != 0x80)
+                        if ((fault_result[0] & 0x80) != 0x80)
                         {
                             FaultCheckingMode = "stop";
                             FaultCheckingButtonHighlighter(FaultCheckingMode);

@@ -303,8 +303,8 @@ namespace TALNETRA
             OutputTextBox5.Text = "0x" + y.ToString("X2");
         }
         /// <summary>
-        /// Stored as a two-byte value starting at register 12, scaled by 65335. For example, 1.0
-        /// gives 65335 = 0xFF37, which is written as FF 37.
+        /// Stored as a two-byte value starting at register 12, scaled by 0xFFFF. For example, 1.0
+        /// gives 65535 = 0xFFFF, which is written as FF FF.
         /// </summary>
         private void InputTextBox6Update() // Distance Storing Interval
         {
@@ -324,13 +324,13 @@ namespace TALNETRA
                 return;
             }
 
-            if ((w > 5) || (w < 0))
+            if ((w > 1) || (w < 0))
             {
-                StatusBox.AppendText("Only values 0-5 are valid" + "\r\n" + "\r\n");
+                StatusBox.AppendText("Only values 0-1 are valid" + "\r\n" + "\r\n");
                 return;
             }
 
-            z = (int)Math.Round(w * 65335, MidpointRounding.AwayFromZero);
+            z = (int)Math.Round(w * 0xFFFF, MidpointRounding.AwayFromZero);
             r[1] = (byte)(z & 0xFF);
             // High byte first, matching the order used when the read-back is reassembled below.
             r[0] = (byte)((z >> 8) & 0xFF);
@@ -346,7 +346,7 @@ namespace TALNETRA
                 return;
             }
 
-            OutputTextBox6.Text = "0x" + s[0].ToString("X2");
+            OutputTextBox6.Text = "0x" + y.ToString("X4");
         }
         /// <summary>
         /// Stored as an unsigned byte in steps of 1/256. For example, 0.5 * 256 = 128 (0x80).

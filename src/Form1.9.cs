@@ -308,7 +308,7 @@ namespace TALNETRA
         }
 
         /// <summary>
-        /// data holds the writable registers 0x04..0x0D and needs at least 9 bytes. Each Input box
+        /// data holds the writable registers 0x04..0x0D and needs at least 10 bytes. Each Input box
         /// shows the converter's engineering value, and each Output box shows the raw register text
         /// for that field.
         /// </summary>
@@ -321,7 +321,7 @@ namespace TALNETRA
             // Three consecutive registers make up one 24-bit setting, with data[4] as the high
             // byte.
             InputTextBox5.Text = converter.L_VQ_GetVal(data[4], data[5], data[6]).ToString("F6");
-            InputTextBox6.Text = converter.DA3_GetVal(data[7], data[8]).ToString();
+            InputTextBox6.Text = converter.DA3_GetVal(data[8], data[9]).ToString();
             OutputTextBox1.Text = "0x" + data[0].ToString("X2");
             OutputTextBox2.Text = "0x" + data[1].ToString("X2");
             OutputTextBox3.Text = "0x" + data[2].ToString("X2");
@@ -329,8 +329,8 @@ namespace TALNETRA
             // X6 pads to six digits so the 24-bit value keeps its leading zeros. For example,
             // 0x000102 shows as "0x000102".
             OutputTextBox5.Text = "0x" + ((data[4] << 16) + (data[5] << 8) + data[6]).ToString("X6");
-            // X4 pads the 16-bit value from data[7..8] to four digits.
-            OutputTextBox6.Text = "0x" + ((data[7] << 8) + data[8]).ToString("X4");
+            // X4 pads the 16-bit value from data[8..9] to four digits.
+            OutputTextBox6.Text = "0x" + ((data[8] << 8) + data[9]).ToString("X4");
         }
 
         /// <summary>
