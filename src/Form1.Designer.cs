@@ -121,13 +121,13 @@ namespace TALNETRA
 
             // Plot panel
             this.EnablePlottingCheckBox = AddCheckBox("Plot", 10, 8);
-            this.SpeedCheckBox = AddCheckBox("speed", 90, 8);
-            this.VqCheckBox = AddCheckBox("vq", 190, 8);
-            this.VdCheckBox = AddCheckBox("vd", 290, 8);
-            this.TargetIq2CheckBox = AddCheckBox("targetIq2", 390, 8);
-            this.TargetId2CheckBox = AddCheckBox("targetId2", 490, 8);
-            this.IqLpfCheckBox = AddCheckBox("iqLpf", 590, 8);
-            this.IdCheckBox = AddCheckBox("id", 690, 8);
+            this.SpeedCheckBox = AddCheckBox("speed", 110, 8);
+            this.VqCheckBox = AddCheckBox("vq", 210, 8);
+            this.VdCheckBox = AddCheckBox("vd", 310, 8);
+            this.TargetIq2CheckBox = AddCheckBox("targetIq2", 410, 8);
+            this.TargetId2CheckBox = AddCheckBox("targetId2", 510, 8);
+            this.IqLpfCheckBox = AddCheckBox("iqLpf", 610, 8);
+            this.IdCheckBox = AddCheckBox("id", 710, 8);
             this.SpeedPlot = AddChart("speed", 0);
             this.VqPlot = AddChart("vq", 1);
             this.VdPlot = AddChart("vd", 2);
