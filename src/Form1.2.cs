@@ -75,7 +75,7 @@ namespace TALNETRA
                         else
                         {
                             MessageBox.Show("Failed to connect to " + ComPortSelectionComboBox.Text + ". Check cable connection and power.", "Connection Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                            StatusBox.AppendText("Failed to conenct to " + ComPortSelectionComboBox.Text + "\r\n\r\n");
+                            StatusBox.AppendText("Failed to connect to " + ComPortSelectionComboBox.Text + "\r\n\r\n");
                             // The port did open, so it is closed again before the caption is reset
                             // to allow another attempt.
                             adapter.DisconnectUSB();
@@ -86,7 +86,7 @@ namespace TALNETRA
                     else
                     {
                         MessageBox.Show("Failed to connect to " + ComPortSelectionComboBox.Text, "Connection Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        StatusBox.AppendText("Failed to conenct to " + ComPortSelectionComboBox.Text + "\r\n\r\n");
+                        StatusBox.AppendText("Failed to connect to " + ComPortSelectionComboBox.Text + "\r\n\r\n");
                         CheckConnectionTimer.Enabled = false;
                     }
                     break;
