@@ -126,7 +126,7 @@ namespace TALNETRA.Tests
                 foreach (var p in plots)
                 {
                     var points = ui.Get<Chart>(p.Chart).Series[p.Series].Points;
-                    Assert.Equal(p.Series + " 2 " + p.Value, p.Series + " " + points.Count + " " + points[1].YValue);
+                    Assert.Equal(p.Series + " 2 " + p.Value, p.Series + " " + points.Count + " " + points[1].Y);
                 }
 
                 ui.Get<CheckBox>("VqCheckBox").Checked = false;
