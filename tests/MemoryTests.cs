@@ -18,12 +18,10 @@ namespace TALNETRA.Tests
             cell.TextChanged += once;
         }
 
-        /// <summary>The register test's dump file (Form1.PATH), in a Desktop folder that exists.</summary>
+        /// <summary>The register test's dump file (Form1.PATH), emptied.</summary>
         static string DumpFile()
         {
-            string desktop = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
-            Directory.CreateDirectory(desktop);
-            string file = Path.Combine(desktop, "registerTestDump.txt.");
+            string file = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), "registerTestDump.txt.");
             File.Delete(file);
             return file;
         }

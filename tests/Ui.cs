@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -23,6 +24,12 @@ namespace TALNETRA.Tests
         public static readonly string Port = Environment.GetEnvironmentVariable("DEVICE_PORT") ?? "/dev/ttyUSB0";
 
         public readonly Form1 Form = new Form1();
+
+        static Ui()
+        {
+            // The register tests log to the Desktop folder, which Windows always has.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
+        }
 
         public Ui()
         {
