@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -10,43 +9,6 @@ namespace TALNETRA.Tests
 {
     public class FileMenuTests
     {
-        const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
-
-        /// <summary>
-        /// Runs action, typing file into the file dialog it opens (Mono's dialog form keeps its
-        /// FileDialog in "owner") and pressing OK on each message box, whose caption and text
-        /// go to shown.
-        /// </summary>
-        static void Choosing(string file, List<string> shown, Action action)
-        {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.DialogResult == DialogResult.None).ToList())
-                {
-                    var dialog = box.GetType().GetField("owner", Private)?.GetValue(box) as FileDialog;
-                    if (dialog != null)
-                    {
-                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Private).GetValue(dialog)).Text = file;
-                        ((Button)typeof(FileDialog).GetField("openSaveButton", Private).GetValue(dialog)).PerformClick();
-                        continue;
-                    }
-                    shown.Add(box.Text + ": " + string.Join(" ", box.GetType().GetFields(Private)
-                        .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box))));
-                    box.DialogResult = DialogResult.OK;
-                }
-            };
-            timer.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                timer.Dispose();
-            }
-        }
-
         /// <summary>A workbook saved by the Excel stand-in: "sheet name, row, column" to value.</summary>
         static Dictionary<string, string> Cells(string file)
         {
@@ -68,8 +30,7 @@ namespace TALNETRA.Tests
                 ui.Connect();
                 ui.Write(0x03, 0x12, 47);
                 ui.Motor.RunMode = 0x09;
-                var shown = new List<string>();
-                Assert.Throws<ArgumentException>(() => Choosing(file, shown, () => ui.Click("SaveToolStripMenuItem_Click")));
+                var shown = ui.Answering(DialogResult.OK, () => Assert.Throws<ArgumentException>(() => ui.Click("SaveToolStripMenuItem_Click")), file);
                 Assert.Contains(shown, s => s.StartsWith("Success: Save successful."));
 
                 Dictionary<string, string> cells = Cells(file);
@@ -100,8 +61,7 @@ namespace TALNETRA.Tests
                 byte[] before = Chip.Read(ui, 0, 256);
                 byte[] values = before.Select(b => (byte)(b ^ 0xA5)).ToArray();
                 File.WriteAllLines(file, Enumerable.Range(0, 256).Select(r => "1\tChip Memory\t" + (r + 1) + "\t1\t" + values[r]));
-                var shown = new List<string>();
-                Assert.Throws<ArgumentException>(() => Choosing(file, shown, () => ui.Click("LoadToolStripMenuItem_Click")));
+                var shown = ui.Answering(DialogResult.OK, () => Assert.Throws<ArgumentException>(() => ui.Click("LoadToolStripMenuItem_Click")), file);
                 File.Delete(file);
                 Assert.StartsWith("Success: File imported successfully.", Assert.Single(shown));
 

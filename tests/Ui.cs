@@ -83,9 +83,10 @@ namespace TALNETRA.Tests
 
         /// <summary>
         /// Runs action, answering every modal box it shows with answer, and returns each box's
-        /// caption and text.
+        /// caption and text. A file dialog (Mono's dialog form keeps its FileDialog in "owner")
+        /// is given file and accepted.
         /// </summary>
-        public List<string> Answering(DialogResult answer, Action action)
+        public List<string> Answering(DialogResult answer, Action action, string file = null)
         {
             var shown = new List<string>();
             var timer = new Timer { Interval = 50 };
@@ -93,7 +94,13 @@ namespace TALNETRA.Tests
             {
                 foreach (Form box in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (box != Form && box.Modal && box.DialogResult == DialogResult.None)
+                    var dialog = box.GetType().GetField("owner", Private)?.GetValue(box) as FileDialog;
+                    if (dialog != null && box.DialogResult == DialogResult.None)
+                    {
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Private).GetValue(dialog)).Text = file;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", Private).GetValue(dialog)).PerformClick();
+                    }
+                    else if (box != Form && box.Modal && box.DialogResult == DialogResult.None)
                     {
                         shown.Add(box.Text + ": " + string.Join(" ", box.GetType()
                             .GetFields(Private).Where(f => f.FieldType == typeof(string))
