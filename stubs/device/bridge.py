@@ -53,33 +53,23 @@ def write_all(data):
         view = view[n:]
 
 
-def log(msg):
-    if os.environ.get("BRIDGE_DEBUG"):
-        sys.stderr.write("bridge: %s\n" % msg)
-        sys.stderr.flush()
-
-
 def serve():
     while True:
         cmd, addr, length = read_exact(3)
         entry = COMMANDS.get(cmd)
         if entry is None:
-            log("unknown cmd 0x%02x addr 0x%02x len %d -> NAK" % (cmd, addr, length))
             write_all(bytes([NAK]))
             continue
         mem, is_write = entry
         data = read_exact(length) if is_write else b""
         if addr + length > SIZE:
-            log("cmd 0x%02x addr 0x%02x len %d out of range -> NAK" % (cmd, addr, length))
             write_all(bytes([NAK]))
             continue
         if is_write:
             mem[addr:addr + length] = data
-            log("cmd 0x%02x write 0x%02x+%d: %s" % (cmd, addr, length, data.hex()))
             write_all(bytes([ACK]))
         else:
             out = bytes(mem[addr:addr + length])
-            log("cmd 0x%02x read 0x%02x+%d: %s" % (cmd, addr, length, out.hex()))
             write_all(bytes([ACK]) + out)
 
 

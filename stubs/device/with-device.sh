@@ -6,7 +6,6 @@
 # Usage: stubs/device/with-device.sh <command...>
 #   e.g. stubs/device/with-device.sh mono path/to/Tool.exe
 # Env:   DEVICE_PORT  port link to create (default /dev/ttyUSB0)
-#        BRIDGE_DEBUG=1  make bridge.py log each request to stderr
 # Exits with the command's exit status; socat is stopped on exit.
 set -u
 
@@ -22,61 +21,20 @@ SO="$OBJ/ptyfix.so"
 SRC="$HERE/ptyfix.c"
 BRIDGE="$HERE/bridge.py"
 
-case "$HERE" in
-    *[[:space:]\"\'\\,:!]*)
-        echo "with-device: path '$HERE' has characters socat's EXEC cannot take" >&2
-        exit 2 ;;
-esac
-
-for tool in socat gcc python3; do
-    if ! command -v "$tool" >/dev/null 2>&1; then
-        echo "with-device: '$tool' not found" >&2
-        exit 2
-    fi
-done
-
 # Build the preload library if missing or older than its source.
 if [ ! -f "$SO" ] || [ "$SRC" -nt "$SO" ]; then
     mkdir -p "$OBJ" || exit 2
-    if ! gcc -shared -fPIC -O2 -Wall -o "$SO.tmp" "$SRC" -ldl; then
-        echo "with-device: building ptyfix.so failed" >&2
-        rm -f "$SO.tmp"
-        exit 2
-    fi
-    mv -f "$SO.tmp" "$SO"
+    gcc -shared -fPIC -O2 -Wall -o "$SO" "$SRC" -ldl || exit 2
 fi
 
 # A leftover link from an earlier run would make the wait below pass too early.
 if [ -L "$PORT" ]; then
     rm -f "$PORT"
-elif [ -e "$PORT" ]; then
-    echo "with-device: $PORT exists and is not a symlink (a real device?); refusing to replace it" >&2
-    exit 2
 fi
-
-SOCAT_PID=""
-cleanup() {
-    local rc=$?
-    trap - EXIT INT TERM HUP
-    if [ -n "$SOCAT_PID" ] && kill -0 "$SOCAT_PID" 2>/dev/null; then
-        kill "$SOCAT_PID" 2>/dev/null
-        for _ in $(seq 1 50); do
-            kill -0 "$SOCAT_PID" 2>/dev/null || break
-            sleep 0.1
-        done
-        kill -9 "$SOCAT_PID" 2>/dev/null
-        wait "$SOCAT_PID" 2>/dev/null
-    fi
-    [ -L "$PORT" ] && rm -f "$PORT"
-    exit "$rc"
-}
-trap cleanup EXIT
-trap 'exit 130' INT
-trap 'exit 143' TERM
-trap 'exit 129' HUP
 
 socat "pty,link=$PORT,raw,echo=0" EXEC:"python3 -u $BRIDGE" &
 SOCAT_PID=$!
+trap 'kill $SOCAT_PID 2>/dev/null; wait $SOCAT_PID 2>/dev/null; rm -f "$PORT"' EXIT
 
 # Wait (up to ~5 s) for socat to create the port link.
 for _ in $(seq 1 50); do
