@@ -144,12 +144,12 @@ namespace TALNETRA
         /// </summary>
         void SetReadOnlyReg_0x0E_0x13(byte[] data)
         {
-            ReadOnlyActualValue_2TextBox.Text = (((data[0] >> 8) + data[1]) / 32768.0).ToString();
-            ReadOnlyActualValue_3TextBox.Text = (((data[2] >> 8) + data[3]) / 32768.0).ToString();
-            ReadOnlyActualValue_4TextBox.Text = (((data[4] >> 8) + data[5]) / 32768.0).ToString();
-            ReadOnlyDataInChip_2TextBox.Text = "0x" + ((data[0] >> 8) + data[1]).ToString("X2");
-            ReadOnlyDataInChip_3TextBox.Text = "0x" + ((data[2] >> 8) + data[3]).ToString("X2");
-            ReadOnlyDataInChip_4TextBox.Text = "0x" + ((data[4] >> 8) + data[5]).ToString("X2");
+            ReadOnlyActualValue_2TextBox.Text = ((((data[0] & 0x7f) << 8) + data[1]) / 32768.0 * Math.Pow(-1, (data[0] >> 7) & 0x01)).ToString();
+            ReadOnlyActualValue_3TextBox.Text = ((((data[2] & 0x7f) << 8) + data[3]) / 32768.0 * Math.Pow(-1, (data[2] >> 7) & 0x01)).ToString();
+            ReadOnlyActualValue_4TextBox.Text = ((((data[4] & 0x7f) << 8) + data[5]) / 32768.0 * Math.Pow(-1, (data[4] >> 7) & 0x01)).ToString();
+            ReadOnlyDataInChip_2TextBox.Text = "0x" + ((data[0] << 8) + data[1]).ToString("X2");
+            ReadOnlyDataInChip_3TextBox.Text = "0x" + ((data[2] << 8) + data[3]).ToString("X2");
+            ReadOnlyDataInChip_4TextBox.Text = "0x" + ((data[4] << 8) + data[5]).ToString("X2");
         }
 
         void SetReadOnlyReg_0x2F(byte[] data)
@@ -163,16 +163,16 @@ namespace TALNETRA
         /// </summary>
         void SetReadOnlyReg_0x80_0x89(byte[] data)
         {
-            ReadOnlyActualValue_6TextBox.Text = (((data[0] >> 8) + data[1]) / 32768.0).ToString();
-            ReadOnlyActualValue_7TextBox.Text = (((data[2] >> 8) + data[3]) / 32768.0).ToString();
-            ReadOnlyActualValue_8TextBox.Text = (((data[4] >> 8) + data[5]) / 32768.0).ToString();
-            ReadOnlyActualValue_9TextBox.Text = (((data[6] >> 8) + data[7]) / 32768.0).ToString();
-            ReadOnlyActualValue_10TextBox.Text = (((data[8] >> 8) + data[9]) / 32768.0).ToString();
-            ReadOnlyDataInChip_6TextBox.Text = "0x" + ((data[0] >> 8) + data[1]).ToString("X2");
-            ReadOnlyDataInChip_7TextBox.Text = "0x" + ((data[2] >> 8) + data[3]).ToString("X2");
-            ReadOnlyDataInChip_8TextBox.Text = "0x" + ((data[4] >> 8) + data[5]).ToString("X2");
-            ReadOnlyDataInChip_9TextBox.Text = "0x" + ((data[6] >> 8) + data[7]).ToString("X2");
-            ReadOnlyDataInChip_10TextBox.Text = "0x" + ((data[8] >> 8) + data[9]).ToString("X2");
+            ReadOnlyActualValue_6TextBox.Text = ((((data[0] & 0x7f) << 8) + data[1]) / 32768.0 * Math.Pow(-1, (data[0] >> 7) & 0x01)).ToString();
+            ReadOnlyActualValue_7TextBox.Text = ((((data[2] & 0x7f) << 8) + data[3]) / 32768.0 * Math.Pow(-1, (data[2] >> 7) & 0x01)).ToString();
+            ReadOnlyActualValue_8TextBox.Text = ((((data[4] & 0x7f) << 8) + data[5]) / 32768.0 * Math.Pow(-1, (data[4] >> 7) & 0x01)).ToString();
+            ReadOnlyActualValue_9TextBox.Text = ((((data[6] & 0x7f) << 8) + data[7]) / 32768.0 * Math.Pow(-1, (data[6] >> 7) & 0x01)).ToString();
+            ReadOnlyActualValue_10TextBox.Text = ((((data[8] & 0x7f) << 8) + data[9]) / 32768.0 * Math.Pow(-1, (data[8] >> 7) & 0x01)).ToString();
+            ReadOnlyDataInChip_6TextBox.Text = "0x" + ((data[0] << 8) + data[1]).ToString("X2");
+            ReadOnlyDataInChip_7TextBox.Text = "0x" + ((data[2] << 8) + data[3]).ToString("X2");
+            ReadOnlyDataInChip_8TextBox.Text = "0x" + ((data[4] << 8) + data[5]).ToString("X2");
+            ReadOnlyDataInChip_9TextBox.Text = "0x" + ((data[6] << 8) + data[7]).ToString("X2");
+            ReadOnlyDataInChip_10TextBox.Text = "0x" + ((data[8] << 8) + data[9]).ToString("X2");
         }
 
         /// <summary>
@@ -180,20 +180,20 @@ namespace TALNETRA
         /// </summary>
         void SetReadOnlyReg_0x8A_0x91(byte[] data)
         {
-            ReadOnlyActualValue_11TextBox.Text = (((data[0] >> 8) + data[1]) / 32768.0).ToString();
-            ReadOnlyActualValue_12TextBox.Text = (((data[2] >> 8) + data[3]) / 32768.0).ToString();
-            ReadOnlyActualValue_13TextBox.Text = (((data[4] >> 8) + data[5]) / 32768.0).ToString();
-            ReadOnlyActualValue_14TextBox.Text = (((data[6] >> 8) + data[7]) / 32768.0).ToString();
-            ReadOnlyDataInChip_11TextBox.Text = "0x" + ((data[0] >> 8) + data[1]).ToString("X2");
-            ReadOnlyDataInChip_12TextBox.Text = "0x" + ((data[2] >> 8) + data[3]).ToString("X2");
-            ReadOnlyDataInChip_13TextBox.Text = "0x" + ((data[4] >> 8) + data[5]).ToString("X2");
-            ReadOnlyDataInChip_14TextBox.Text = "0x" + ((data[6] >> 8) + data[7]).ToString("X2");
+            ReadOnlyActualValue_11TextBox.Text = ((((data[0] & 0x7f) << 8) + data[1]) / 32768.0 * Math.Pow(-1, (data[0] >> 7) & 0x01)).ToString();
+            ReadOnlyActualValue_12TextBox.Text = ((((data[2] & 0x7f) << 8) + data[3]) / 32768.0 * Math.Pow(-1, (data[2] >> 7) & 0x01)).ToString();
+            ReadOnlyActualValue_13TextBox.Text = ((((data[4] & 0x7f) << 8) + data[5]) / 32768.0 * Math.Pow(-1, (data[4] >> 7) & 0x01)).ToString();
+            ReadOnlyActualValue_14TextBox.Text = ((((data[6] & 0x7f) << 8) + data[7]) / 32768.0 * Math.Pow(-1, (data[6] >> 7) & 0x01)).ToString();
+            ReadOnlyDataInChip_11TextBox.Text = "0x" + ((data[0] << 8) + data[1]).ToString("X2");
+            ReadOnlyDataInChip_12TextBox.Text = "0x" + ((data[2] << 8) + data[3]).ToString("X2");
+            ReadOnlyDataInChip_13TextBox.Text = "0x" + ((data[4] << 8) + data[5]).ToString("X2");
+            ReadOnlyDataInChip_14TextBox.Text = "0x" + ((data[6] << 8) + data[7]).ToString("X2");
         }
 
         void SetReadOnlyReg_0x98_0x99(byte[] data)
         {
-            ReadOnlyActualValue_15TextBox.Text = (((data[0] >> 8) + data[1]) / 4.0).ToString();
-            ReadOnlyDataInChip_15TextBox.Text = "0x" + ((data[0] >> 8) + data[1]).ToString("X2");
+            ReadOnlyActualValue_15TextBox.Text = (((data[0] << 8) + data[1]) / 4.0).ToString();
+            ReadOnlyDataInChip_15TextBox.Text = "0x" + ((data[0] << 8) + data[1]).ToString("X2");
         }
 
         /// <summary>
@@ -202,14 +202,14 @@ namespace TALNETRA
         /// </summary>
         void SetReadOnlyReg_0x9D_0xA9(byte[] data)
         {
-            ReadOnlyActualValue_16TextBox.Text = ((data[0] << 8) / 32.0).ToString();
-            ReadOnlyActualValue_17TextBox.Text = (((data[1] << 8) + data[2]) / 32768.0).ToString();
-            ReadOnlyActualValue_18TextBox.Text = (((data[3] << 8) + data[4]) / 32768.0).ToString();
-            ReadOnlyActualValue_19TextBox.Text = (((data[5] << 8) + data[6]) * 2).ToString();
+            ReadOnlyActualValue_16TextBox.Text = (data[0] / 32.0).ToString();
+            ReadOnlyActualValue_17TextBox.Text = ((((data[1] & 0x7f) << 8) + data[2]) / 32768.0 * Math.Pow(-1, (data[1] >> 7) & 0x01)).ToString();
+            ReadOnlyActualValue_18TextBox.Text = ((((data[3] & 0x7f) << 8) + data[4]) / 32768.0 * Math.Pow(-1, (data[3] >> 7) & 0x01)).ToString();
+            ReadOnlyActualValue_19TextBox.Text = ((((data[5] & 0x7f) << 8) + data[6]) * 2 * Math.Pow(-1, (data[5] >> 7) & 0x01)).ToString();
             ReadOnlyActualValue_20TextBox.Text = (((data[7] << 8) + data[8]) * 360 / 65536.0).ToString();
-            ReadOnlyActualValue_21TextBox.Text = (((data[9] << 8) + data[10]) / 32768.0).ToString();
-            ReadOnlyActualValue_22TextBox.Text = (((data[11] << 8) + data[12]) / 32768.0).ToString();
-            ReadOnlyDataInChip_16TextBox.Text = "0x" + (data[0] << 8).ToString("X2");
+            ReadOnlyActualValue_21TextBox.Text = ((((data[9] & 0x7f) << 8) + data[10]) / 32768.0 * Math.Pow(-1, (data[9] >> 7) & 0x01)).ToString();
+            ReadOnlyActualValue_22TextBox.Text = ((((data[11] & 0x7f) << 8) + data[12]) / 32768.0 * Math.Pow(-1, (data[11] >> 7) & 0x01)).ToString();
+            ReadOnlyDataInChip_16TextBox.Text = "0x" + data[0].ToString("X2");
             ReadOnlyDataInChip_17TextBox.Text = "0x" + ((data[1] << 8) + data[2]).ToString("X2");
             ReadOnlyDataInChip_18TextBox.Text = "0x" + ((data[3] << 8) + data[4]).ToString("X2");
             ReadOnlyDataInChip_19TextBox.Text = "0x" + ((data[5] << 8) + data[6]).ToString("X2");
@@ -226,9 +226,9 @@ namespace TALNETRA
         {
             ReadOnlyActualValue_23TextBox.Text = (((data[0] << 8) + data[1]) / 32768.0).ToString();
             ReadOnlyActualValue_24TextBox.Text = (((data[2] << 8) + data[3]) / 65536.0).ToString();
-            ReadOnlyActualValue_25TextBox.Text = (((data[4] << 8) + data[5]) / 32768.0).ToString();
-            ReadOnlyActualValue_26TextBox.Text = (((data[6] << 8) + data[7]) / 32768.0).ToString();
-            ReadOnlyActualValue_27TextBox.Text = (((data[8] << 8) + data[9]) / 32768.0).ToString();
+            ReadOnlyActualValue_25TextBox.Text = ((((data[4] & 0x7f) << 8) + data[5]) / 32768.0 * Math.Pow(-1, (data[4] >> 7) & 0x01)).ToString();
+            ReadOnlyActualValue_26TextBox.Text = ((((data[6] & 0x7f) << 8) + data[7]) / 32768.0 * Math.Pow(-1, (data[6] >> 7) & 0x01)).ToString();
+            ReadOnlyActualValue_27TextBox.Text = ((((data[8] & 0x7f) << 8) + data[9]) / 32768.0 * Math.Pow(-1, (data[8] >> 7) & 0x01)).ToString();
             ReadOnlyDataInChip_23TextBox.Text = "0x" + ((data[0] << 8) + data[1]).ToString("X2");
             ReadOnlyDataInChip_24TextBox.Text = "0x" + ((data[2] << 8) + data[3]).ToString("X2");
             ReadOnlyDataInChip_25TextBox.Text = "0x" + ((data[4] << 8) + data[5]).ToString("X2");
@@ -242,12 +242,12 @@ namespace TALNETRA
         /// </summary>
         void SetReadOnlyReg_0xB4_0xBD(byte[] data)
         {
-            ReadOnlyActualValue_28TextBox.Text = (((data[0] << 8) + data[1]) / 16.0).ToString();
+            ReadOnlyActualValue_28TextBox.Text = ((((data[0] & 0x7f) << 8) + data[1]) / 16.0 * Math.Pow(-1, (data[0] >> 7) & 0x01)).ToString();
             ReadOnlyActualValue_29TextBox.Text = (((data[2] << 8) + data[3]) / 65536.0).ToString();
             // The same 32-bit big-endian layout as register 0xB8 in SetAllReadOnlyRegs, scaled by
             // 1/131072.
             ReadOnlyActualValue_30TextBox.Text = (((data[4] << 24) + (data[5] << 16) + (data[6] << 8) + data[7]) / 131072.0).ToString();
-            ReadOnlyActualValue_31TextBox.Text = (((data[8] << 8) + data[9]) * 360 / 65536.0).ToString();
+            ReadOnlyActualValue_31TextBox.Text = ((((data[8] & 0x7f) << 8) + data[9]) * 360 / 65536.0 * Math.Pow(-1, (data[8] >> 7) & 0x01)).ToString();
             ReadOnlyDataInChip_28TextBox.Text = "0x" + ((data[0] << 8) + data[1]).ToString("X2");
             ReadOnlyDataInChip_29TextBox.Text = "0x" + ((data[2] << 8) + data[3]).ToString("X2");
             ReadOnlyDataInChip_30TextBox.Text = "0x" + ((data[4] << 24) + (data[5] << 16) + (data[6] << 8) + data[7]).ToString("X2");
@@ -259,25 +259,25 @@ namespace TALNETRA
         /// </summary>
         void SetReadOnlyReg_0xE0_0xE9(byte[] data)
         {
-            // Values above 2047 are clamped to 0x07FF, which displays as 127.9375. The clamp
-            // writes into the caller's array, so later users of data see the clamped bytes, and
-            // the hex field shows the clamped value rather than the bytes read.
-            if(((data[0] << 8) + data[1]) > 2047)
+            // Sign-magnitude values beyond +-2047 are clamped to 0x07FF or 0x87FF, which display
+            // as +-127.9375. The clamp writes into the caller's array, so later users of data see
+            // the clamped bytes, and the hex field shows the clamped value rather than the bytes
+            // read.
+            if((((data[0] & 0x7f) << 8) + data[1]) * Math.Pow(-1, (data[0] >> 7) & 0x01) > 2047)
             {
                 data[0] = 0x07;
                 data[1] = 0xff;
             }
-            else if(((data[0] << 8) + data[1]) < -2047)
+            else if((((data[0] & 0x7f) << 8) + data[1]) * Math.Pow(-1, (data[0] >> 7) & 0x01) < -2047)
             {
-                data[0] = 0xf8;
-                data[1] = 0x01;
+                data[0] = 0x87;
+                data[1] = 0xff;
             }
-            ReadOnlyActualValue_32TextBox.Text = (((data[0] << 8) + data[1]) / 16.0).ToString();
-            // Entries 33 and 34 show the raw 16-bit count here without the 1/16 scale.
-            ReadOnlyActualValue_33TextBox.Text = ((data[2] << 8) + data[3]).ToString();
-            ReadOnlyActualValue_34TextBox.Text = ((data[4] << 8) + data[5]).ToString();
-            ReadOnlyActualValue_35TextBox.Text = (((data[6] << 8) + data[7]) / 16.0).ToString();
-            ReadOnlyActualValue_36TextBox.Text = (((data[8] << 8) + data[9]) / 16.0).ToString();
+            ReadOnlyActualValue_32TextBox.Text = ((((data[0] & 0x7f) << 8) + data[1]) / 16.0 * Math.Pow(-1, (data[0] >> 7) & 0x01)).ToString();
+            ReadOnlyActualValue_33TextBox.Text = ((((data[2] & 0x7f) << 8) + data[3]) / 16.0 * Math.Pow(-1, (data[2] >> 7) & 0x01)).ToString();
+            ReadOnlyActualValue_34TextBox.Text = ((((data[4] & 0x7f) << 8) + data[5]) / 16.0 * Math.Pow(-1, (data[4] >> 7) & 0x01)).ToString();
+            ReadOnlyActualValue_35TextBox.Text = ((((data[6] & 0x7f) << 8) + data[7]) / 16.0 * Math.Pow(-1, (data[6] >> 7) & 0x01)).ToString();
+            ReadOnlyActualValue_36TextBox.Text = ((((data[8] & 0x7f) << 8) + data[9]) / 16.0 * Math.Pow(-1, (data[8] >> 7) & 0x01)).ToString();
             ReadOnlyDataInChip_32TextBox.Text = "0x" + ((data[0] << 8) + data[1]).ToString("X2");
             ReadOnlyDataInChip_33TextBox.Text = "0x" + ((data[2] << 8) + data[3]).ToString("X2");
             ReadOnlyDataInChip_34TextBox.Text = "0x" + ((data[4] << 8) + data[5]).ToString("X2");
@@ -291,14 +291,14 @@ namespace TALNETRA
         /// </summary>
         void SetReadOnlyReg_0xEA_0xF1(byte[] data)
         {
-            ReadOnlyActualValue_37TextBox.Text = (((data[0] >> 8) + data[1]) / 16.0).ToString();
+            ReadOnlyActualValue_37TextBox.Text = ((((data[0] & 0x7f) << 8) + data[1]) / 16.0 * Math.Pow(-1, (data[0] >> 7) & 0x01)).ToString();
             ReadOnlyActualValue_38TextBox.Text = data[2].ToString();
             ReadOnlyActualValue_39TextBox.Text = data[3].ToString();
             ReadOnlyActualValue_40TextBox.Text = data[4].ToString();
             ReadOnlyActualValue_41TextBox.Text = data[5].ToString();
             ReadOnlyActualValue_42TextBox.Text = data[6].ToString();
             ReadOnlyActualValue_43TextBox.Text = data[7].ToString();
-            ReadOnlyDataInChip_37TextBox.Text = "0x" + ((data[0] >> 8) + data[1]).ToString("X2");
+            ReadOnlyDataInChip_37TextBox.Text = "0x" + ((data[0] << 8) + data[1]).ToString("X2");
             ReadOnlyDataInChip_38TextBox.Text = "0x" + data[2].ToString("X2");
             ReadOnlyDataInChip_39TextBox.Text = "0x" + data[3].ToString("X2");
             ReadOnlyDataInChip_40TextBox.Text = "0x" + data[4].ToString("X2");

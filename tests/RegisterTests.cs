@@ -131,6 +131,44 @@ namespace TALNETRA.Tests
         }
 
         [Fact]
+        public void ReadOnlyBlockReadsShowWhatTheFullRefreshShows()
+        {
+            var blocks = new (string Method, int Start, int Length)[]
+            {
+                ("SetReadOnlyReg_0x00", 0x00, 1), ("SetReadOnlyReg_0x0E_0x13", 0x0E, 6), ("SetReadOnlyReg_0x2F", 0x2F, 1),
+                ("SetReadOnlyReg_0x80_0x89", 0x80, 10), ("SetReadOnlyReg_0x8A_0x91", 0x8A, 8), ("SetReadOnlyReg_0x98_0x99", 0x98, 2),
+                ("SetReadOnlyReg_0x9D_0xA9", 0x9D, 13), ("SetReadOnlyReg_0xAA_0xB3", 0xAA, 10), ("SetReadOnlyReg_0xB4_0xBD", 0xB4, 10),
+                ("SetReadOnlyReg_0xE0_0xE9", 0xE0, 10), ("SetReadOnlyReg_0xEA_0xF1", 0xEA, 8),
+            };
+            using (var ui = new Ui())
+            {
+                byte[] chip = ui.Adapter.chipMem;
+                for (int i = 0; i < 256; i++)
+                {
+                    chip[i] = (byte)(0x80 | (i & 0x07)); // every high byte nonzero with its sign bit set
+                }
+                TextBox[] values = ui.Get<TextBox[]>("ROActualValTextBox"), data = ui.Get<TextBox[]>("RODataInChipTextBox");
+                ui.Call("SetAllReadOnlyRegs");
+                var full = values.Select(v => double.Parse(v.Text)).ToArray();
+                var fullData = data.Select(d => d.Text).ToArray();
+
+                foreach (var box in values.Concat(data))
+                {
+                    box.Text = "";
+                }
+                foreach (var block in blocks)
+                {
+                    ui.Call(block.Method, new object[] { chip.Skip(block.Start).Take(block.Length).ToArray() });
+                }
+                for (int i = 0; i < values.Length; i++)
+                {
+                    Assert.True(Math.Abs(full[i] - double.Parse(values[i].Text)) < 1e-6, "row " + (i + 1) + ": " + full[i] + " vs " + values[i].Text);
+                    Assert.Equal(fullData[i], data[i].Text);
+                }
+            }
+        }
+
+        [Fact]
         public void ReadOnlyNameSearchHighlightsMatches()
         {
             using (var ui = new Ui())
