@@ -1453,7 +1453,7 @@ namespace TALNETRA
             }
             else if (value < 1)
             {
-                value = value / 255;
+                value = value * 255;
             }
             else if (value <= 0)
             {
@@ -1481,7 +1481,7 @@ namespace TALNETRA
 
         public int KI_IQ_GetHex(double value)
         {
-            return (int)Math.Round(value, MidpointRounding.AwayFromZero);
+            return (int)Math.Round(value * 16384, MidpointRounding.AwayFromZero);
         }
 
         public int KE_IQ_GetHex(double value)
@@ -1506,17 +1506,17 @@ namespace TALNETRA
         #region Conversion Speed Control Mode
         public int KP_ID_GetHex(double value)
         {
-            return (int)Math.Round(value, MidpointRounding.AwayFromZero);
+            return (int)Math.Round(value * 16384, MidpointRounding.AwayFromZero);
         }
 
         public int KI_ID_GetHex(double value)
         {
-            return (int)Math.Round(value, MidpointRounding.AwayFromZero);
+            return (int)Math.Round(value * 16384, MidpointRounding.AwayFromZero);
         }
 
         public int KE_ID_GetHex(double value)
         {
-            return (int)Math.Round(value, MidpointRounding.AwayFromZero);
+            return (int)Math.Round(value * 16384, MidpointRounding.AwayFromZero);
         }
 
         public int IQ_MAX_GetHex(double value)
@@ -1534,17 +1534,17 @@ namespace TALNETRA
 
         public int KP_SO_GetHex(double value)
         {
-            return (int)Math.Round(value, MidpointRounding.AwayFromZero);
+            return (int)Math.Round(value * 16384, MidpointRounding.AwayFromZero);
         }
 
         public int KI_SP_GetHex(double value)
         {
-            return (int)Math.Round(value, MidpointRounding.AwayFromZero);
+            return (int)Math.Round(value * 16384, MidpointRounding.AwayFromZero);
         }
 
         public int KE_SP_GetHex(double value)
         {
-            return (int)Math.Round(value, MidpointRounding.AwayFromZero);
+            return (int)Math.Round(value * 16384, MidpointRounding.AwayFromZero);
         }
 
         /// <summary>

@@ -564,14 +564,17 @@ namespace TALNETRA
             for(int a = 0; a < RWInputTextBox.Length; a++)
             if (sender.GetHashCode() == RWInputTextBox[a].GetHashCode())
             {
+                double value;
                 // The comparison uses exact double equality. "1.0" and "1" parse to the same value
-                // and count as unchanged.
-                if (Convert.ToDouble(((Control)sender).Text) != RWInputTextBoxValues[a])
+                // and count as unchanged. Text that is not a number counts as changed, so the
+                // update routine reports it and the baseline keeps the last value sent.
+                if (!double.TryParse(((Control)sender).Text, out value) || value != RWInputTextBoxValues[a])
                 {
                     FindInputTextBoxUpdateFunction(sender);
                     // Stores the value only after the update routine has run, so the baseline is
                     // the text that was just sent.
-                    RWInputTextBoxValues[a] = Convert.ToDouble(((Control)sender).Text);
+                    if (double.TryParse(((Control)sender).Text, out value))
+                        RWInputTextBoxValues[a] = value;
                 }
             }
         }

@@ -1433,6 +1433,11 @@ namespace TALNETRA
             else
             {
                 t = (byte)Math.Round(w * 128, MidpointRounding.AwayFromZero);
+                // The same cap keeps a positive 0.9961 off the sign bit.
+                if (t > 127)
+                {
+                    t = 127;
+                }
             }
 
             adapter.I2CWrite(49, new byte[] { t });

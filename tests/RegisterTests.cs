@@ -50,6 +50,9 @@ namespace TALNETRA.Tests
                 Enter(ui, "InputTextBox6", "2");
                 Assert.EndsWith("Only values 0-1 are valid\r\n\r\n", ui.Status);
                 Assert.Equal(new byte[] { 0xFF, 0xFF }, Chip.Read(ui, 0x0C, 2));
+
+                Enter(ui, "InputTextBox35", "1"); // sign and magnitude: the largest positive
+                Assert.Equal(0x7F, Chip.Read(ui, 0x31, 1)[0]);
             }
         }
 
@@ -70,7 +73,26 @@ namespace TALNETRA.Tests
                 ui.Call("InputTextBox_Leave", box, EventArgs.Empty);
                 Assert.Equal(48, Chip.Read(ui, 0x04, 1)[0]);
                 Assert.Equal("0x30", ui.Box("OutputTextBox1").Text);
+
+                box.Text = "";
+                ui.Call("InputTextBox_Leave", box, EventArgs.Empty);
+                Assert.EndsWith("Invalid format\r\n\r\n", ui.Status);
+                Assert.Equal(48, Chip.Read(ui, 0x04, 1)[0]);
             }
+        }
+
+        [Fact]
+        public void GainAndNtcLimitEncodersUseTheScaleTheirDecodersRead()
+        {
+            object converter = Activator.CreateInstance(typeof(Form1).Assembly.GetType("TALNETRA.DataConverter"));
+            Func<string, object[], object> call = (method, args) => converter.GetType().GetMethod(method).Invoke(converter, args);
+            foreach (string gain in new[] { "KI_IQ", "KP_ID", "KI_ID", "KE_ID", "KI_SP", "KE_SP" })
+            {
+                Assert.Equal(1.0, call(gain + "_GetVal", new object[] { (byte)0x40, (byte)0x00 }));
+                Assert.Equal(16384, call(gain + "_GetHex", new object[] { 1.0 }));
+            }
+            Assert.Equal(16384, call("KP_SO_GetHex", new object[] { 1.0 }));
+            Assert.Equal(128, call("NTCH_LMT_GetHex", new object[] { 0.5 }));
         }
 
         [Fact]
