@@ -507,8 +507,13 @@ namespace TALNETRA
                 StatusBox.AppendText("Invalid number of bytes to read\r\n\r\n");
                 return;
             }
-            // Reads are capped at sixteen bytes. Zero or negative counts are not caught here: a
-            // negative count throws when the array is allocated, and zero reads nothing.
+            // Reads are capped at sixteen bytes. A negative count is rejected, and zero reads
+            // nothing.
+            if (numOfBytes < 0)
+            {
+                StatusBox.AppendText("Invalid number of bytes to read\r\n\r\n");
+                return;
+            }
             if (numOfBytes > 16)
             {
                 numOfBytes = 16;
@@ -573,10 +578,18 @@ namespace TALNETRA
 
                 for (int i = 0; i < ManualI2CWriteDataTextBox.TextLength; i += 2)
                 {
-                    // A non-hex pair throws here, because nothing catches it. Converting through
+                    // A non-hex pair is reported and nothing is written. Converting through
                     // UInt16 and casting keeps only the low byte, which is exact for two hex
                     // digits.
-                    data[i/2] = (byte)Convert.ToUInt16(ManualI2CWriteDataTextBox.Text.Substring(i, 2), 16);
+                    try
+                    {
+                        data[i/2] = (byte)Convert.ToUInt16(ManualI2CWriteDataTextBox.Text.Substring(i, 2), 16);
+                    }
+                    catch
+                    {
+                        StatusBox.AppendText("Invalid data to write\r\n\r\n");
+                        return;
+                    }
                 }
                 adapter.I2CWrite(regAddr, data);                
             }

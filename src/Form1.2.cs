@@ -68,6 +68,10 @@ namespace TALNETRA
                             ComPortSelectionComboBox.Enabled = false;
                             ResetChipButton.Enabled = true;
                             CheckConnectionTimer.Enabled = true;
+                            if (motor.State == Motor.stateTypes.STATE_RUNNING)
+                            {
+                                MonitorTimer.Start();
+                            }
                             // Zero means the run mode is not yet known; later handlers read it
                             // from register 3 on demand.
                             motor.RunMode = 0;
@@ -91,6 +95,9 @@ namespace TALNETRA
                     }
                     break;
                 case "Disconnect":
+                    // The monitor stops with the port and starts again on the next connect while
+                    // the motor is still running.
+                    MonitorTimer.Stop();
                     adapter.DisconnectUSB();
                     EnableInterface(false);
                     ConnectDisconnectButton.Text = "Connect";
@@ -303,9 +310,8 @@ namespace TALNETRA
                 byte[] iqLpf_result = new byte[2];
                 byte[] id_result = new byte[2];
 
-                if (SpeedCheckBox.Checked)
+                if (SpeedCheckBox.Checked && adapter.I2CRead(162, 2, speed_result))
                 {
-                    adapter.I2CRead(162, 2, speed_result);
                     // Raw 16-bit big-endian value times two, unlike the gauge path, which drops
                     // bit 15 first; for example bytes 0x01,0x2C give 300, plotted as 600.
                     float speed_f = 2 * (speed_result[0] << 8 | speed_result[1]);
@@ -319,9 +325,8 @@ namespace TALNETRA
                     }
                 }
 
-                if (VqCheckBox.Checked)
+                if (VqCheckBox.Checked && adapter.I2CRead(128, 2, vq_result))
                 {
-                    adapter.I2CRead(128, 2, vq_result);
                     // Read as unsigned and scaled by 1/32768; 0x4000 plots as 0.5, and values with
                     // bit 15 set plot between 1 and 2.
                     float vq_f = (float)(vq_result[0] << 8 | vq_result[1]) / 32768;
@@ -333,9 +338,8 @@ namespace TALNETRA
                     }
                 }
 
-                if (VdCheckBox.Checked)
+                if (VdCheckBox.Checked && adapter.I2CRead(130, 2, vd_result))
                 {
-                    adapter.I2CRead(130, 2, vd_result);
                     // Sign-magnitude: bit 15 is the sign, the low 15 bits the magnitude. For
                     // example 0x8000|0x4000 gives -0.5.
                     float vd_f = (float)(((vd_result[0] & 0x7f) << 8 | vd_result[1]) / 32768.0 * Math.Pow(-1, (float)(vd_result[0] >> 7 & 0x01)));
@@ -347,9 +351,8 @@ namespace TALNETRA
                     }
                 }
 
-                if (TargetIq2CheckBox.Checked)
+                if (TargetIq2CheckBox.Checked && adapter.I2CRead(142, 2, targetIq2_result))
                 {
-                    adapter.I2CRead(142, 2, targetIq2_result);
                     float targetIq2_f = (float)(targetIq2_result[0] << 8 | targetIq2_result[1]) / 32768;
                     TargetIq2Plot.Series["targetIq2"].Points.AddXY(TargetIq2Plot.Series["targetIq2"].Points.Count, targetIq2_f);
                     if (TargetIq2Plot.Series["targetIq2"].Points.Count >= 100)
@@ -359,9 +362,8 @@ namespace TALNETRA
                     }
                 }
 
-                if (TargetId2CheckBox.Checked)
+                if (TargetId2CheckBox.Checked && adapter.I2CRead(144, 2, targetId2_result))
                 {
-                    adapter.I2CRead(144, 2, targetId2_result);
                     float targetId2_f = (float)(targetId2_result[0] << 8 | targetId2_result[1]) / 32768;
                     TargetId2Plot.Series["targetId2"].Points.AddXY(TargetId2Plot.Series["targetId2"].Points.Count, targetId2_f);
                     if (TargetId2Plot.Series["targetId2"].Points.Count >= 100)
@@ -371,9 +373,8 @@ namespace TALNETRA
                     }
                 }
 
-                if (IqLpfCheckBox.Checked)
+                if (IqLpfCheckBox.Checked && adapter.I2CRead(178, 2, iqLpf_result))
                 {
-                    adapter.I2CRead(178, 2, iqLpf_result);
                     float iqLpf_f = (float)(iqLpf_result[0] << 8 | iqLpf_result[1]) / 32768;
                     IqLpfPlot.Series["iqLpf"].Points.AddXY(IqLpfPlot.Series["iqLpf"].Points.Count, iqLpf_f);
                     if (IqLpfPlot.Series["iqLpf"].Points.Count >= 100)
@@ -383,9 +384,8 @@ namespace TALNETRA
                     }
                 }
 
-                if (IdCheckBox.Checked)
+                if (IdCheckBox.Checked && adapter.I2CRead(176, 2, id_result))
                 {
-                    adapter.I2CRead(176, 2, id_result);
                     // Same sign-magnitude decoding as vd.
                     float id_f = (float)(((id_result[0] & 0x7f) << 8 | id_result[1]) / 32768.0 * Math.Pow(-1, (float)(id_result[0] >> 7 & 0x01)));
                     IdPlot.Series["id"].Points.AddXY(IdPlot.Series["id"].Points.Count, id_f);

@@ -105,6 +105,7 @@ namespace TALNETRA
                     }
                     catch
                     {
+                        wb.Close(false);
                         MessageBox.Show("Failed to save.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
@@ -358,6 +359,7 @@ namespace TALNETRA
                         // For example, block 2 sends bytes 32 to 47.
                         if (!adapter.UNIOWrite((byte)(i * 16), adapter.chipMem.Skip(i * 16).Take(16).ToArray()))
                         {
+                            adapter.chipMem[3] = current_mode;
                             MessageBox.Show("Failed to write to UNI/O eeprom.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return;
                         }

@@ -59,6 +59,7 @@ namespace TALNETRA
                     // register numbers and image indexes stay in step.
                     if (adapter.NanoWrite((byte)(i * 16), adapter.chipMem.Skip(i * 16).Take(16).ToArray()) == false) // write 16 registers at a time
                     {
+                        adapter.chipMem[0x03] = w; // restore the motor run mode
                         string messageBoxText = "Failed to write to nano eeprom.";
                         string caption = "Error";
                         MessageBoxButtons button = MessageBoxButtons.OK;

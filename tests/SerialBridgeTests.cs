@@ -127,7 +127,7 @@ namespace TALNETRA.Tests
         }
 
         [Fact]
-        public void ManualI2CRejectsAnAddressThatIsNotOneHexByte()
+        public void ManualI2CRejectsAnAddressThatIsNotOneHexByteAndDataThatIsNotHex()
         {
             using (var ui = new Ui())
             {
@@ -136,6 +136,11 @@ namespace TALNETRA.Tests
                 ui.Box("ManualI2CWriteAddrTextBox").Text = "100";
                 ui.Click("ManualI2CWriteButton_Click");
                 Assert.Equal("Invalid register address\r\n\r\nInvalid register address\r\n\r\n", ui.Status);
+
+                ui.Box("ManualI2CWriteAddrTextBox").Text = "40";
+                ui.Box("ManualI2CWriteDataTextBox").Text = "A1 2";
+                ui.Click("ManualI2CWriteButton_Click");
+                Assert.EndsWith("address\r\n\r\nInvalid data to write\r\n\r\n", ui.Status);
             }
         }
 
