@@ -565,15 +565,16 @@ namespace TALNETRA
             if (sender.GetHashCode() == RWInputTextBox[a].GetHashCode())
             {
                 double value;
+                bool number = double.TryParse(((Control)sender).Text, out value);
                 // The comparison uses exact double equality. "1.0" and "1" parse to the same value
                 // and count as unchanged. Text that is not a number counts as changed, so the
                 // update routine reports it and the baseline keeps the last value sent.
-                if (!double.TryParse(((Control)sender).Text, out value) || value != RWInputTextBoxValues[a])
+                if (!number || value != RWInputTextBoxValues[a])
                 {
                     FindInputTextBoxUpdateFunction(sender);
                     // Stores the value only after the update routine has run, so the baseline is
                     // the text that was just sent.
-                    if (double.TryParse(((Control)sender).Text, out value))
+                    if (number)
                         RWInputTextBoxValues[a] = value;
                 }
             }

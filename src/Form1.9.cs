@@ -263,12 +263,13 @@ namespace TALNETRA
             // as +-127.9375. The clamp writes into the caller's array, so later users of data see
             // the clamped bytes, and the hex field shows the clamped value rather than the bytes
             // read.
-            if((((data[0] & 0x7f) << 8) + data[1]) * Math.Pow(-1, (data[0] >> 7) & 0x01) > 2047)
+            double reading = (((data[0] & 0x7f) << 8) + data[1]) * Math.Pow(-1, (data[0] >> 7) & 0x01);
+            if(reading > 2047)
             {
                 data[0] = 0x07;
                 data[1] = 0xff;
             }
-            else if((((data[0] & 0x7f) << 8) + data[1]) * Math.Pow(-1, (data[0] >> 7) & 0x01) < -2047)
+            else if(reading < -2047)
             {
                 data[0] = 0x87;
                 data[1] = 0xff;
