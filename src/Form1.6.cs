@@ -973,10 +973,9 @@ namespace TALNETRA
                 return;
             }
 
-            // Only exactly 1 needs replacing, since 1 * 65536 overflows 16 bits. 0.999985 * 65536
-            // ≈ 65535.02, which rounds to 0xFFFF. Inputs just below 1 still round to 65536, and
-            // then the byte split drops bit 16.
-            if (newData == 1){
+            // 1 * 65536 overflows 16 bits, and so do inputs just below 1, which round to 65536.
+            // 0.999985 * 65536 ≈ 65535.02, which rounds to 0xFFFF.
+            if ((newData > 0.999985) && (newData <= 1)){
                 newData = 0.999985;
             }
 
@@ -1085,7 +1084,7 @@ namespace TALNETRA
                 return;
             }
 
-            if (newData == 1){
+            if ((newData > 0.999985) && (newData <= 1)){
                 newData = 0.999985;
             }
 
@@ -1201,10 +1200,9 @@ namespace TALNETRA
                 return;
             }
 
-            // Only the exact upper limit is replaced. 1023.9844 * 64 ≈ 65534.99, which rounds to
-            // 0xFFFF. Inputs between that and 1024 round to 65536, and then the byte split drops
-            // bit 16.
-            if (newData == 1024)
+            // Inputs above 1023.9844 would round to 65536 and overflow 16 bits. 1023.9844 * 64 ≈
+            // 65534.99, which rounds to 0xFFFF.
+            if ((newData > 1023.9844) && (newData <= 1024))
             {
                 newData = 1023.9844;
             }

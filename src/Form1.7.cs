@@ -408,11 +408,10 @@ namespace TALNETRA
             }
             
             //ints 0 to 65536
-            if (inputValue == 1024) { inputValue = 1023.9844; }
+            if (inputValue > 1023.9844 && inputValue <= 1024) { inputValue = 1023.9844; }
 
-            // 10.6 format, scaled by 64. Only exactly 1024 is clamped, to 1023.9844, which gives
-            // 65535. Values just under 1024, such as 1023.995, still round to 65536 and then fail
-            // the read-back check.
+            // 10.6 format, scaled by 64. Inputs above 1023.9844 are clamped to it, which gives
+            // 65535, because 1024 or a value just under it would round to 65536.
             longinteger = (int)Math.Round(inputValue * 64, MidpointRounding.AwayFromZero);
             writeBuffer[1] = (byte)(longinteger & 0xFF);
             writeBuffer[0] = (byte)((longinteger >> 8) & 0xFF);
@@ -499,11 +498,11 @@ namespace TALNETRA
                 return;
             }
             //ints 0 to 65536
-            if (inputValue == 256) { inputValue = 255.9961; }
+            if (inputValue > 255.9961 && inputValue <= 256) { inputValue = 255.9961; }
 
-            // 8.8 format, scaled by 256. For example, 1.5 becomes 0x0180. Only exactly 256 is
-            // clamped, to 255.9961, which gives 65535. Anything between 255.9981 and 256 still
-            // rounds to 65536.
+            // 8.8 format, scaled by 256. For example, 1.5 becomes 0x0180. Inputs above 255.9961
+            // are clamped to it, which gives 65535, because anything from 255.9981 up to 256
+            // would round to 65536.
             longinteger = (int)Math.Round(inputValue * 256, MidpointRounding.AwayFromZero);
             writeBuffer[1] = (byte)(longinteger & 0xFF);
             writeBuffer[0] = (byte)((longinteger >> 8) & 0xFF);
@@ -1232,11 +1231,10 @@ namespace TALNETRA
                 return;
             }
             //ints 0 to 65536
-            if (inputValue == 1) { inputValue = 0.99999; }
+            if (inputValue > 0.99999 && inputValue <= 1) { inputValue = 0.99999; }
 
-            // Scale by 65536 after pulling 1 down to 0.99999, which gives 65535 (0xFFFF). Only
-            // exactly 1 is pulled down. An input such as 0.999995 still rounds to 65536, sends
-            // 0x0000, and the read-back check then reports that the write failed.
+            // Scale by 65536 after pulling inputs above 0.99999 down to it, which gives 65535
+            // (0xFFFF). Without that, 1 or an input such as 0.999995 would round to 65536.
             longinteger = (int)Math.Round(inputValue * 65536, MidpointRounding.AwayFromZero);
             writeBuffer[1] = (byte)(longinteger & 0xFF);
             writeBuffer[0] = (byte)((longinteger >> 8) & 0xFF);

@@ -81,7 +81,7 @@ namespace TALNETRA
                 this.StatusBox.AppendText("Only values 0-1 are valid\r\n\r\n");
                 return;
             }
-            else if (reg == 1)
+            else if ((reg > .99999) && (reg <= 1))
             {
                 reg = .99999;
             }
@@ -427,7 +427,7 @@ namespace TALNETRA
                 this.StatusBox.AppendText("Only values 0-1 are valid\r\n\r\n");
                 return;
             }
-            else if (reg == 1)
+            else if ((reg > .99999) && (reg <= 1))
             {
                 reg = .99999;
             }
@@ -472,7 +472,7 @@ namespace TALNETRA
                 this.StatusBox.AppendText("Only values 0-1 are valid\r\n\r\n");
                 return;
             }
-            else if (reg == 1)
+            else if ((reg > .99999) && (reg <= 1))
             {
                 reg = .99999;
             }
