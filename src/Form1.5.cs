@@ -65,6 +65,9 @@ namespace TALNETRA
                         MessageBoxButtons button = MessageBoxButtons.OK;
                         MessageBoxIcon icon = MessageBoxIcon.Error;
                         MessageBox.Show(messageBoxText, caption, button, icon);
+                        ProgressBar.Value = 0;
+                        ProgressBar.Hide();
+                        ProgressBarStatusTextBox.Text = "";
                         return;
                     }
                     ProgressBar.PerformStep();
