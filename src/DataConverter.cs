@@ -13,17 +13,17 @@ namespace TALNETRA
         #region System Parameters
         public int ONOFF_TIME_GetVal(byte byte1)
         {
-            return (int)byte1;
+            return byte1;
         }
 
         public int OFF_WIDTH_GetVal(byte byte1)
         {
-            return (int)byte1;
+            return byte1;
         }
 
         public int PWM_PERIOD_GetVal(byte byte1)
         {
-            return (int)byte1;
+            return byte1;
         }
         #endregion
 
@@ -45,7 +45,7 @@ namespace TALNETRA
         {
             // The d suffix forces floating-point division. Without it, the integer quotient would
             // drop every fraction.
-            return (double)(((byte1 << 16) + (byte2 << 8) + byte3) / 522848d);
+            return ((byte1 << 16) + (byte2 << 8) + byte3) / 522848d;
         }
 
         /// <summary>
@@ -59,7 +59,7 @@ namespace TALNETRA
 
         public int AD_CONFIG_GetVal(byte byte1)
         {
-            return (int)byte1;
+            return byte1;
         }
 
         public double TARGETID_MAX_GetVal(byte byte1)
@@ -73,22 +73,22 @@ namespace TALNETRA
         /// </summary>
         public double VS2_MAX2_GetVal(byte byte1)
         {
-            return (double)byte1 / 256 + (double)0.0038;
+            return (double)byte1 / 256 + 0.0038;
         }
 
         public double VS2_MAX1_GetVal(byte byte1)
         {
-            return (double)byte1 / 256 + (double)0.0038;
+            return (double)byte1 / 256 + 0.0038;
         }
 
         public double VS2_MAX0_GetVal(byte byte1)
         {
-            return (double)byte1 / 256 + (double)0.0038;
+            return (double)byte1 / 256 + 0.0038;
         }
 
         public double IS2_MAX_GetVal(byte byte1)
         {
-            return (double)byte1 / 256 + (double)0.0038;
+            return (double)byte1 / 256 + 0.0038;
         }
 
         /// <summary>
@@ -97,29 +97,29 @@ namespace TALNETRA
         /// </summary>
         public double VB0_GetVal(byte byte1, double v_ratio)
         {
-            return (double)(byte1 * v_ratio) / 128;
+            return byte1 * v_ratio / 128;
         }
 
         public int DA1_SEL_GetVal(byte byte1)
         {
-            return (int)byte1;
+            return byte1;
         }
 
         public int DA2_SEL_GetVal(byte byte1)
         {
-            return (int)byte1;
+            return byte1;
         }
 
         public int DA3_SEL_GetVal(byte byte1)
         {
-            return (int)byte1;
+            return byte1;
         }
         #endregion
 
         #region Motor Open-Loop Start Up
         public int LOCK_TIME_GetVal(byte byte1)
         {
-            return (int)byte1;
+            return byte1;
         }
 
         public double PARK_PWM_GetVal(byte byte1)
@@ -129,47 +129,47 @@ namespace TALNETRA
 
         public int ISD_TIME1_GetVal(byte byte1)
         {
-            return (int)byte1;
+            return byte1;
         }
 
         public int ISD_TIME2_GetVal(byte byte1)
         {
-            return (int)byte1;
+            return byte1;
         }
 
         public int STARTUP_TIME_GetVal(byte byte1)
         {
-            return (int)byte1;
+            return byte1;
         }
 
         public int OL_TIME_GetVal(byte byte1)
         {
-            return (int)byte1;
+            return byte1;
         }
 
         public int VQ_TIME_GetVal(byte byte1)
         {
-            return (int)byte1;
+            return byte1;
         }
 
         public int FT_TIME_GetVal(byte byte1)
         {
-            return (int)byte1;
+            return byte1;
         }
 
         public int SP_TIME_GetVal(byte byte1)
         {
-            return (int)byte1;
+            return byte1;
         }
 
         public int IPD_TIME_GetVal(byte byte1)
         {
-            return (int)byte1;
+            return byte1;
         }
 
         public int OFF_TIME_GetVal(byte byte1)
         {
-            return (int)byte1;
+            return byte1;
         }
 
         public double DUTY_MIN_GetVal(byte byte1)
@@ -179,7 +179,7 @@ namespace TALNETRA
 
         public int OC_TIME_GetVal(byte byte1)
         {
-            return (int)byte1;
+            return byte1;
         }
 
         public double VQM_START_GetVal(byte byte1)
@@ -194,7 +194,7 @@ namespace TALNETRA
 
         public int VQM_TIME_GetVal(byte byte1)
         {
-            return (int)byte1;
+            return byte1;
         }
 
         /// <summary>
@@ -547,12 +547,12 @@ namespace TALNETRA
         /// </summary>
         public double L_FOC_GetVal(byte byte1, byte byte2, byte byte3)
         {
-            return (double)(((byte1 << 16) + (byte2 << 8) + byte3) / 524288d);
+            return ((byte1 << 16) + (byte2 << 8) + byte3) / 524288d;
         }
 
         public int POLE_PAIR_GetVal(byte byte1)
         {
-            return (int)byte1;
+            return byte1;
         }
 
         /// <summary>
@@ -560,7 +560,7 @@ namespace TALNETRA
         /// </summary>
         public int FREQ_GetVal(byte byte1, byte byte2)
         {
-            return (int)(byte1 << 8) + byte2; 
+            return (byte1 << 8) + byte2;
         }
 
         public double F_A_GetVal(byte byte1, byte byte2)
@@ -629,7 +629,7 @@ namespace TALNETRA
 
         public double L_STARTUP_GetVal(byte byte1, byte byte2, byte byte3)
         {
-            return (double)(((byte1 << 16) + (byte2 << 8) + byte3) / 524288d);
+            return ((byte1 << 16) + (byte2 << 8) + byte3) / 524288d;
         }
 
         /// <summary>
@@ -665,17 +665,17 @@ namespace TALNETRA
         #region Operating Mode
         public int KU_GetVal(byte byte1)
         {
-            return (int)byte1;
+            return byte1;
         }
 
         public int KV_GetVal(byte byte1)
         {
-            return (int)byte1;
+            return byte1;
         }
 
         public int KW_GetVal(byte byte1)
         {
-            return (int)byte1;
+            return byte1;
         }
         #endregion
 
@@ -689,17 +689,17 @@ namespace TALNETRA
         #region Dutycycle Mode
         public int VBL_LMT_GetVal(byte byte1)
         {
-            return (int)byte1;
+            return byte1;
         }
 
         public int VBH_LMT_GetVal(byte byte1)
         {
-            return (int)byte1;
+            return byte1;
         }
 
         public int NTCH_LMT_GetVal(byte byte1)
         {
-            return (int)byte1;
+            return byte1;
         }
         #endregion
 
@@ -887,17 +887,17 @@ namespace TALNETRA
         #region Conversion Back to HEX
         public int ONOFF_TIME_GetHex(byte value)
         {
-            return (int)value;
+            return value;
         }
 
         public int OFF_WIDTH_GetHex(byte value)
         {
-            return (int)value;
+            return value;
         }
 
         public int PWM_PERIOD_GetHex(byte value)
         {
-            return (int)value;
+            return value;
         }
 
         public int DELTA_ID_GetHex(double value)
@@ -953,7 +953,7 @@ namespace TALNETRA
         /// <summary>
         /// Inverts IS2_MAX_GetVal the same way. 0.0038 encodes as 0.
         /// </summary>
-        public int IS2_MAX2_GetHex(double value)
+        public int IS2_MAX_GetHex(double value)
         {
             return (int)Math.Round((value - 0.0038) * 256, MidpointRounding.AwayFromZero);
         }
@@ -1169,7 +1169,7 @@ namespace TALNETRA
             return (int)Math.Round(value * 256, MidpointRounding.AwayFromZero);
         }
 
-        public int MTPA8_ID_GetHex(double value)
+        public int MTPA7_ID_GetHex(double value)
         {
             return (int)Math.Round(value * 128, MidpointRounding.AwayFromZero);
         }
@@ -1532,7 +1532,7 @@ namespace TALNETRA
             return (int)Math.Round(value * 32768, MidpointRounding.AwayFromZero);
         }
 
-        public int KP_SO_GetHex(double value)
+        public int KP_SP_GetHex(double value)
         {
             return (int)Math.Round(value * 16384, MidpointRounding.AwayFromZero);
         }

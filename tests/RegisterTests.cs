@@ -86,12 +86,11 @@ namespace TALNETRA.Tests
         {
             object converter = Activator.CreateInstance(typeof(Form1).Assembly.GetType("TALNETRA.DataConverter"));
             Func<string, object[], object> call = (method, args) => converter.GetType().GetMethod(method).Invoke(converter, args);
-            foreach (string gain in new[] { "KI_IQ", "KP_ID", "KI_ID", "KE_ID", "KI_SP", "KE_SP" })
+            foreach (string gain in new[] { "KI_IQ", "KP_ID", "KI_ID", "KE_ID", "KP_SP", "KI_SP", "KE_SP" })
             {
                 Assert.Equal(1.0, call(gain + "_GetVal", new object[] { (byte)0x40, (byte)0x00 }));
                 Assert.Equal(16384, call(gain + "_GetHex", new object[] { 1.0 }));
             }
-            Assert.Equal(16384, call("KP_SO_GetHex", new object[] { 1.0 }));
             Assert.Equal(128, call("NTCH_LMT_GetHex", new object[] { 0.5 }));
         }
 
