@@ -97,7 +97,7 @@ namespace TALNETRA
         /// scales it to the register format, writes it, reads the same register back and shows the
         /// hex value only when the read-back matches.
         /// </summary>
-        private void InputTextBox1Update() // Header
+        private void InputTextBox1Update() // ONOFF_TIME
         {
             int w;
             byte[] r = new byte[1];
@@ -138,7 +138,7 @@ namespace TALNETRA
             // for example 200 shows as 0xC8.
             OutputTextBox1.Text = "0x" + r[0].ToString("X2");
         }
-        private void InputTextBox2Update() // Device ID
+        private void InputTextBox2Update() // OFF_WIDTH
         {
             int w;
             byte[] r = new byte[1];
@@ -171,7 +171,7 @@ namespace TALNETRA
 
             OutputTextBox2.Text = "0x" + r[0].ToString("X2");
         }
-        private void InputTextBox3Update() // Firmware Version
+        private void InputTextBox3Update() // PWM_PERIOD
         {
             int w;
             byte[] r = new byte[1];
@@ -208,7 +208,7 @@ namespace TALNETRA
         /// Stored as an unsigned byte in steps of 1/1024. For example, 0.1 * 1024 = 102.4, which is
         /// stored as 102 (0x66).
         /// </summary>
-        private void InputTextBox4Update() // Temp. Scale Factor
+        private void InputTextBox4Update() // DELTA_ID
         {
             double w;
             byte t;
@@ -256,7 +256,7 @@ namespace TALNETRA
         /// <summary>
         /// Stored as a 24-bit unsigned value scaled by 522848 across three registers starting at 8.
         /// </summary>
-        private void InputTextBox5Update() // Distance Scale Factor
+        private void InputTextBox5Update() // L_VQ
         {
             double w;
             int z;
@@ -310,7 +310,7 @@ namespace TALNETRA
         /// Stored as a two-byte value starting at register 12, scaled by 0xFFFF. For example, 1.0
         /// gives 65535 = 0xFFFF, which is written as FF FF.
         /// </summary>
-        private void InputTextBox6Update() // Distance Storing Interval
+        private void InputTextBox6Update() // DA3
         {
             double w;
             int z;
@@ -355,7 +355,7 @@ namespace TALNETRA
         /// <summary>
         /// Stored as an unsigned byte in steps of 1/256. For example, 0.5 * 256 = 128 (0x80).
         /// </summary>
-        private void InputTextBox8Update() // PID Settings Proportional (kP)
+        private void InputTextBox8Update() // TARGETID_MAX
         {
             double w;
             byte t;
@@ -402,7 +402,7 @@ namespace TALNETRA
         /// Stored as an unsigned byte. Inputs under 0.038 are written as 0, and larger inputs have
         /// 0.0038 removed before scaling by 256.
         /// </summary>
-        private void InputTextBox9Update() // PID Settings Integral (kI)
+        private void InputTextBox9Update() // VS2_MAX2
         {
             double w;
             byte t;
@@ -449,7 +449,7 @@ namespace TALNETRA
 
             OutputTextBox9.Text = "0x" + r[0].ToString("X2");
         }
-        private void InputTextBox10Update() // PID Settings Derivative (kD)
+        private void InputTextBox10Update() // VS2_MAX1
         {
             double w;
             byte t;
@@ -492,7 +492,7 @@ namespace TALNETRA
 
             OutputTextBox10.Text = "0x" + r[0].ToString("X2");
         }
-        private void InputTextBox11Update() // Constant Speed (PID Settings) Proportional (kP)
+        private void InputTextBox11Update() // VS2_MAX0
         {
             double w;
             byte t;
@@ -535,7 +535,7 @@ namespace TALNETRA
 
             OutputTextBox11.Text = "0x" + r[0].ToString("X2");
         }
-        private void InputTextBox12Update() // Constant Speed (PID Settings) Integral (kI)
+        private void InputTextBox12Update() // IS2_MAX
         {
             double w;
             byte t;
@@ -582,7 +582,7 @@ namespace TALNETRA
         /// Stored as an unsigned byte in steps of 1/128, which gives a range of about 0-2. For
         /// example, 1.0 * 128 = 128 (0x80).
         /// </summary>
-        private void InputTextBox13Update() // Constant Speed (PID Settings) Derivative (kD)
+        private void InputTextBox13Update() // VB0
         {
             double w;
             byte t;
@@ -628,7 +628,7 @@ namespace TALNETRA
         /// <summary>
         /// The accepted range is 0-31, five bits, although the register is a full byte.
         /// </summary>
-        private void InputTextBox14Update() // Gear Selection Sensitivity
+        private void InputTextBox14Update() // DA1_SEL
         {
             int w;
             byte[] r = new byte[1];
@@ -661,7 +661,7 @@ namespace TALNETRA
 
             OutputTextBox14.Text = "0x" + r[0].ToString("X2");
         }
-        private void InputTextBox15Update() // Gear Selection Threshold
+        private void InputTextBox15Update() // DA2_SEL
         {
             int w;
             byte[] r = new byte[1];
@@ -694,7 +694,7 @@ namespace TALNETRA
 
             OutputTextBox15.Text = "0x" + r[0].ToString("X2");
         }
-        private void InputTextBox16Update() // Gear Selection Hysteresis
+        private void InputTextBox16Update() // DA3_SEL
         {
             int w;
             byte[] r = new byte[1];
@@ -727,7 +727,7 @@ namespace TALNETRA
 
             OutputTextBox16.Text = "0x" + r[0].ToString("X2");
         }
-        private void InputTextBox17Update() // Sample Time
+        private void InputTextBox17Update() // LOCK_TIME
         {
             int w;
             byte[] r = new byte[1];
@@ -760,7 +760,7 @@ namespace TALNETRA
 
             OutputTextBox17.Text = "0x" + r[0].ToString("X2");
         }
-        private void InputTextBox18Update() // Minimum Step Duty
+        private void InputTextBox18Update() // PARK_PWM
         {
             double w;
             byte t;
@@ -806,7 +806,7 @@ namespace TALNETRA
         /// Convert.ToUInt16 rejects negative text and values above 65535 by throwing, so such input
         /// is reported as "Invalid format" and never reaches the range check.
         /// </summary>
-        private void InputTextBox19Update() // Rotation Diameter
+        private void InputTextBox19Update() // ISD_TIME1
         {
             int w;
             byte[] r = new byte[1];
@@ -841,7 +841,7 @@ namespace TALNETRA
 
             OutputTextBox19.Text = "0x" + r[0].ToString("X2");
         }
-        private void InputTextBox20Update() // Gear 1 Extend
+        private void InputTextBox20Update() // ISD_TIME2
         {
             int w;
             byte[] r = new byte[1];
@@ -874,7 +874,7 @@ namespace TALNETRA
 
             OutputTextBox20.Text = "0x" + r[0].ToString("X2");
         }
-        private void InputTextBox21Update() // Gear 1 Retract
+        private void InputTextBox21Update() // STARTUP_TIME
         {
             int w;
             byte[] r = new byte[1];
@@ -907,7 +907,7 @@ namespace TALNETRA
 
             OutputTextBox21.Text = "0x" + r[0].ToString("X2");
         }
-        private void InputTextBox22Update() // Gear 2 Extend
+        private void InputTextBox22Update() // OL_TIME
         {
             int w;
             byte[] r = new byte[1];
@@ -940,7 +940,7 @@ namespace TALNETRA
 
             OutputTextBox22.Text = "0x" + r[0].ToString("X2");
         }
-        private void InputTextBox23Update() // Gear 2 Retract
+        private void InputTextBox23Update() // VQ_TIME
         {
             int w;
             byte[] r = new byte[1];
@@ -973,7 +973,7 @@ namespace TALNETRA
 
             OutputTextBox23.Text = "0x" + r[0].ToString("X2");
         }
-        private void InputTextBox24Update() // Gear 3 Extend
+        private void InputTextBox24Update() // FT_TIME
         {
             int w;
             byte[] r = new byte[1];
@@ -1006,7 +1006,7 @@ namespace TALNETRA
 
             OutputTextBox24.Text = "0x" + r[0].ToString("X2");
         }
-        private void InputTextBox25Update() // Gear 3 Retract
+        private void InputTextBox25Update() // SP_TIME
         {
             int w;
             byte[] r = new byte[1];
@@ -1039,7 +1039,7 @@ namespace TALNETRA
 
             OutputTextBox25.Text = "0x" + r[0].ToString("X2");
         }
-        private void InputTextBox26Update() // Gear 4 Extend
+        private void InputTextBox26Update() // IPD_TIME
         {
             int w;
             byte[] r = new byte[1];
@@ -1072,7 +1072,7 @@ namespace TALNETRA
 
             OutputTextBox26.Text = "0x" + r[0].ToString("X2");
         }
-        private void InputTextBox27Update() // Gear 4 Retract
+        private void InputTextBox27Update() // OFF_TIME
         {
             int w;
             byte[] r = new byte[1];
@@ -1105,7 +1105,7 @@ namespace TALNETRA
 
             OutputTextBox27.Text = "0x" + r[0].ToString("X2");
         }
-        private void InputTextBox28Update() // Maximum Speed
+        private void InputTextBox28Update() // DUTY_MIN
         {
             double w;
             byte t;
@@ -1147,7 +1147,7 @@ namespace TALNETRA
 
             OutputTextBox28.Text = "0x" + r[0].ToString("X2");
         }
-        private void InputTextBox29Update() // Correction Speed
+        private void InputTextBox29Update() // OC_TIME
         {
             int w;
             byte[] r = new byte[1];
@@ -1180,7 +1180,7 @@ namespace TALNETRA
 
             OutputTextBox29.Text = "0x" + r[0].ToString("X2");
         }
-        private void InputTextBox30Update() // Constant Speed (PID Settings) Proportional (kP)
+        private void InputTextBox30Update() // VQM_START
         {
             double w;
             byte t;
@@ -1221,7 +1221,7 @@ namespace TALNETRA
 
             OutputTextBox30.Text = "0x" + r[0].ToString("X2");
         }
-        private void InputTextBox31Update() // Correction Speed (PID Settings) Proportional (kP)
+        private void InputTextBox31Update() // VQM_RAMP
         {
             double w;
             byte t;
@@ -1262,7 +1262,7 @@ namespace TALNETRA
 
             OutputTextBox31.Text = "0x" + r[0].ToString("X2");
         }
-        private void InputTextBox32Update() // Current Threshold
+        private void InputTextBox32Update() // VQM_TIME
         {
             int w;
             byte[] r = new byte[1];
@@ -1299,7 +1299,7 @@ namespace TALNETRA
         /// An angle is mapped onto a full byte where 256 steps equal 360 degrees. For example, 90 *
         /// 256 / 360 = 64 (0x40).
         /// </summary>
-        private void InputTextBox33Update() // Threshold Angle
+        private void InputTextBox33Update() // HALL_RANGE
         {
             double w;
             byte t;
@@ -1342,7 +1342,7 @@ namespace TALNETRA
 
             OutputTextBox33.Text = "0x" + r[0].ToString("X2");
         }
-        private void InputTextBox34Update() // Power Adjust Threshold
+        private void InputTextBox34Update() // MTPA0_IQ
         {
             double w;
             byte t;
@@ -1387,7 +1387,7 @@ namespace TALNETRA
         /// Stored as sign and magnitude. Bit 7 is the sign and the low seven bits hold |w| * 128.
         /// For example, 0.5 gives 64 (0x40) and -0.5 gives 64 + 128 = 192 (0xC0).
         /// </summary>
-        private void InputTextBox35Update() // Distance Adjust Offset
+        private void InputTextBox35Update() // MPTA0_ID
         {
             double w;
             byte t;
@@ -1458,7 +1458,7 @@ namespace TALNETRA
 
             OutputTextBox35.Text = "0x" + r[0].ToString("X2");
         }
-        private void InputTextBox36Update() // Max Power Adjust
+        private void InputTextBox36Update() // MTPA1_IQ
         {
             double w;
             byte t;

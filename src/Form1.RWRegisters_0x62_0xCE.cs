@@ -9,10 +9,7 @@ namespace TALNETRA
 {
     public partial class Form1 : Form
     {
-
-        //Alarm and Interupt Control
-
-        #region ALARMbits_ALRMP Update
+        #region FREQ
         private void InputTextBox66Update()
         {
             // Raw unsigned 16-bit register with no scaling. The typed integer is written as it is.
@@ -67,7 +64,7 @@ namespace TALNETRA
         }
         #endregion
 
-        #region INT_11
+        #region F_A
 
 
         private void InputTextBox67Update()
@@ -118,7 +115,7 @@ namespace TALNETRA
         }
         #endregion
 
-        #region INT_14
+        #region F_B
         private void InputTextBox68Update()
         {
             double inputValue;
@@ -162,7 +159,7 @@ namespace TALNETRA
         }
         #endregion
 
-        #region INT_15
+        #region F_C
         private void InputTextBox69Update()
         {
             double inputValue;
@@ -206,7 +203,7 @@ namespace TALNETRA
         }
         #endregion
 
-        #region INT_16
+        #region DELTA_VQ
         private void InputTextBox70Update()
         {
             double inputValue;
@@ -250,7 +247,7 @@ namespace TALNETRA
         }
         #endregion
 
-        #region INT_17
+        #region TARGET_VQ
         private void InputTextBox71Update()
         {
             double inputValue;
@@ -294,7 +291,7 @@ namespace TALNETRA
         }
         #endregion
 
-        #region INT_22
+        #region FMAG_LOW
         private void InputTextBox72Update()
         {
             double inputValue;
@@ -340,7 +337,7 @@ namespace TALNETRA
         }
         #endregion
 
-        #region INT_21
+        #region F_V
         private void InputTextBox73Update()
         {
             double inputValue;
@@ -384,7 +381,7 @@ namespace TALNETRA
         }
         #endregion
 
-        #region ALARM_VZ
+        #region VDC
         private void InputTextBox74Update()
         {
             double inputValue;
@@ -431,7 +428,7 @@ namespace TALNETRA
         }
         #endregion
 
-        #region ALARM_TMP
+        #region RSENSE
         private void InputTextBox75Update()
         {
             double inputValue;
@@ -475,7 +472,7 @@ namespace TALNETRA
         }
         #endregion
 
-        #region HPRM
+        #region MAX_ERR
         private void InputTextBox76Update()
         {
             double inputValue;
@@ -522,7 +519,7 @@ namespace TALNETRA
         }
         #endregion
 
-        #region RADRT
+        #region R_STARTUP
         private void InputTextBox77Update()
         {
             double inputValue;
@@ -568,7 +565,7 @@ namespace TALNETRA
         }
         #endregion
 
-        #region GAIN
+        #region L_STARTUP
         private void InputTextBox78Update()
         {
             double inputValue;
@@ -616,7 +613,7 @@ namespace TALNETRA
         }
         #endregion
 
-        #region PD_PAUSE
+        #region MIN_DTHETA
         private void InputTextBox79Update()
         {
             double inputValue;
@@ -665,7 +662,7 @@ namespace TALNETRA
         }
         #endregion
 
-        #region XOFFSET
+        #region TIME_ADJ
         private void InputTextBox80Update()
         {
             double inputValue;
@@ -726,7 +723,7 @@ namespace TALNETRA
         }
         #endregion
 
-        #region ASIC_FILT_LENGTH
+        #region KU
         private void InputTextBox82Update()
         {
             byte inputValue;
@@ -770,7 +767,7 @@ namespace TALNETRA
         }
         #endregion
 
-        #region DIGOUT_EN
+        #region KV
         private void InputTextBox83Update()
         {
             byte inputValue;
@@ -809,7 +806,7 @@ namespace TALNETRA
         }
         #endregion
 
-        #region B_FIELD_TOSC
+        #region KW
         private void InputTextBox84Update()
         {
             byte inputValue;
@@ -846,7 +843,7 @@ namespace TALNETRA
         }
         #endregion
 
-        #region PULSE_TIMEOUT
+        #region R_VQ
         private void InputTextBox85Update()
         {
             double inputValue;
@@ -892,7 +889,7 @@ namespace TALNETRA
         }
         #endregion
 
-        #region REGCTL2_4
+        #region VBL_LMT
         private void InputTextBox86Update()
         {
             double inputValue;
@@ -934,7 +931,7 @@ namespace TALNETRA
         }
         #endregion
 
-        #region REGCTL3_5
+        #region VBH_LMT
         private void InputTextBox87Update()
         {
             double inputValue;
@@ -972,7 +969,7 @@ namespace TALNETRA
         }
         #endregion
 
-        #region REGCTL4_6
+        #region NTCH_LMT
         private void InputTextBox88Update()
         {
             double inputValue;
@@ -1010,7 +1007,7 @@ namespace TALNETRA
         }
         #endregion
 
-        #region XOFFSET_ADAPT 
+        #region TARGET_IQ
         private void InputTextBox89Update()
         {
             double inputValue;
@@ -1069,7 +1066,7 @@ namespace TALNETRA
         }
         #endregion
 
-        #region INT_31
+        #region KP_IQ
         private void InputTextBox90Update()
         {
             double inputValue;
@@ -1115,7 +1112,7 @@ namespace TALNETRA
         }
         #endregion
 
-        #region INT_32
+        #region KI_IQ
         private void InputTextBox91Update()
         {
             double inputValue;
@@ -1164,7 +1161,7 @@ namespace TALNETRA
         }
         #endregion
 
-        #region INT_33
+        #region KE_IQ
         private void InputTextBox92Update()
         {
             double inputValue;
@@ -1208,7 +1205,7 @@ namespace TALNETRA
         }
         #endregion
 
-        #region INT_34
+        #region VD_MAX
         private void InputTextBox93Update()
         {
             double inputValue;
@@ -1254,7 +1251,7 @@ namespace TALNETRA
         }
         #endregion
 
-        #region INT_35
+        #region VD_MIN
         private void InputTextBox94Update()
         {
             double inputValue;
@@ -1309,7 +1306,7 @@ namespace TALNETRA
         }
         #endregion
 
-        #region INT_36
+        #region KP_ID
         private void InputTextBox95Update()
         {
             double inputValue;
@@ -1353,7 +1350,7 @@ namespace TALNETRA
         }
         #endregion
 
-        #region INT_37
+        #region KI_ID
         private void InputTextBox96Update()
         {
             double inputValue;
