@@ -74,9 +74,9 @@ namespace TALNETRA
                 roRegSheet.Cells[1, 2] = "Address";
                 roRegSheet.Cells[1, 4] = "Actual Value";
                 roRegSheet.Cells[1, 5] = "Data In Chip";
-                // The read-only table is fixed at 43 rows (rows 2 to 44), so each RO text box
-                // array needs at least 43 entries.
-                for (int i = 0; i < 43; i++)
+                // One row per read-only register, starting at row 2 below the header. The four RO
+                // text box arrays are expected to be at least as long as RONameTextBox.
+                for (int i = 0; i < RONameTextBox.Length; i++)
                 {
                     roRegSheet.Cells[i + 2, 1] = RONameTextBox[i].Text;
                     roRegSheet.Cells[i + 2, 2] = ROAddrTextBox[i].Text;

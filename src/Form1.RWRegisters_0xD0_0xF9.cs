@@ -34,7 +34,7 @@ namespace TALNETRA
             {
                 reg = 3.999939;
             }
-            //latch_period_baseline = (uint16) round(CB_val * 2 ^ 14);        
+            //KE_ID = (uint16) round(reg * 2 ^ 14);
 
             regi = (int) Math.Round(reg * Math.Pow(2, 14), MidpointRounding.AwayFromZero);
 
@@ -85,7 +85,7 @@ namespace TALNETRA
             {
                 reg = .99999;
             }
-            //ratiometric_baseline = (uint16) round(outB_val * 2 ^ 16);
+            //IQ_MAX = (uint16) round(reg * 2 ^ 16);
 
             regi = (int)Math.Round(reg * Math.Pow(2, 16), MidpointRounding.AwayFromZero);
 
@@ -194,7 +194,7 @@ namespace TALNETRA
             {
                 reg = 3.999939;
             }
-            //CB_THRESH_LATCH_PER_HIGH = (uint16) round(CB_val * 2 ^ 14);                             
+            //KP_SP = (uint16) round(reg * 2 ^ 14);
 
             regi = (int)Math.Round(reg * Math.Pow(2, 14), MidpointRounding.AwayFromZero);
 
@@ -239,7 +239,7 @@ namespace TALNETRA
             {
                 reg = 3.999939;
             }
-            //CB_THRESH_LATCH_PER_LOW = (uint16) round(CB_val * 2 ^ 14);                              
+            //KI_SP = (uint16) round(reg * 2 ^ 14);
 
             regi = (int)Math.Round(reg * Math.Pow(2, 14), MidpointRounding.AwayFromZero);
 
@@ -284,7 +284,7 @@ namespace TALNETRA
             {
                 reg = 3.999939;
             }
-            //RT_THRESH_LATCH_PER_HIGH = (uint16) round(RT_val * 2 ^ 14);                             
+            //KE_SP = (uint16) round(reg * 2 ^ 14);
 
             regi = (int)Math.Round(reg * Math.Pow(2, 14), MidpointRounding.AwayFromZero);
 
@@ -386,7 +386,7 @@ namespace TALNETRA
             {
                 reg = 3.999939;
             }
-            //RT_THRESH_LATCH_PER_LOW = (uint16) round(RT_val * 2 ^ 14);                                   
+            //IMAX = (uint16) round(reg * 2 ^ 14);
 
             regi = (int)Math.Round(reg * Math.Pow(2, 14), MidpointRounding.AwayFromZero);
 
@@ -431,7 +431,7 @@ namespace TALNETRA
             {
                 reg = .99999;
             }
-            //LT_THRESH_LATCH_PER_HIGH = (uint16) round(LT_val * 2 ^ 16);                                 
+            //F_DQ = (uint16) round(reg * 2 ^ 16);
 
             regi = (int)Math.Round(reg * Math.Pow(2, 16), MidpointRounding.AwayFromZero);
 
@@ -476,7 +476,7 @@ namespace TALNETRA
             {
                 reg = .99999;
             }
-            //LT_THRESH_LATCH_PER_LOW = (uint16) round(LT_val * 2 ^ 16);
+            //TARGET_IS2 = (uint16) round(reg * 2 ^ 16);
 
             regi = (int)Math.Round(reg * Math.Pow(2, 16), MidpointRounding.AwayFromZero);
 
@@ -562,7 +562,7 @@ namespace TALNETRA
             {
                 reg = 358.5938;
             }
-            //DFRET_THRESH_MIN = (uint16) round(DFRET_val * (256 / 360));
+            //HALL_OFFSET0 = (uint16) round(reg * (256 / 360));
 
             regi = (int)Math.Round(reg * 256 / 360, MidpointRounding.AwayFromZero);
 
@@ -606,7 +606,7 @@ namespace TALNETRA
             {
                 reg = 358.5938;
             }
-            //DFRET_THRESH_MAX = (uint16) round(DFRET_val * (256 / 360));           
+            //HALL_OFFSET1 = (uint16) round(reg * (256 / 360));
 
             regi = (int)Math.Round(reg * 256 / 360, MidpointRounding.AwayFromZero);
 
@@ -754,7 +754,7 @@ namespace TALNETRA
             SetReadWriteReg_0xD0_0xDF(buffer208);
             SetReadWriteReg_0xF2_0xF9(buffer242);
 
-            for (int i = 0; i < 107; i++)
+            for (int i = 0; i < RWInputTextBox.Length; i++)
             {
                 RWInputTextBoxValues[i] = Convert.ToDouble(RWInputTextBox[i].Text);
             }

@@ -214,12 +214,11 @@ namespace TALNETRA
                                 RWAddrTextBox103, RWAddrTextBox104, RWAddrTextBox105, RWAddrTextBox106, RWAddrTextBox107,
                                 RWAddrTextBox108, RWAddrTextBox109};
 
-            // The length 107 must equal the number of entries in each RW text box array above,
-            // because the same index is used for the box arrays and this value buffer. The lists
-            // skip the controls numbered 7 and 81, so 109 names give 107 entries, and index 6
-            // holds the controls numbered 8. Adding or removing a register row means changing all
-            // five RW arrays and this length together.
-            RWInputTextBoxValues = new double[107];
+            // The value buffer has one entry per RW row, because the same index is used for the box
+            // arrays and this buffer. The lists skip the controls numbered 7 and 81, so 109 names
+            // give 107 entries, and index 6 holds the controls numbered 8. Adding or removing a
+            // register row means changing all five RW arrays together.
+            RWInputTextBoxValues = new double[RWInputTextBox.Length];
 
             // The four RO arrays are parallel in the same way as the RW arrays, with 43 entries
             // each and no gaps. Here RONameTextBox7 does exist, so index i matches control number
