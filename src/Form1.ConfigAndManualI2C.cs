@@ -615,7 +615,7 @@ namespace TALNETRA
             // Page info lives at register 240 (0xF0). Only ten bytes are read into a sixteen-byte
             // buffer, so row 15 shows cells 10 to 15 as zero from the fresh array, not as device
             // data.
-            if(!adapter.I2CRead((byte)240, (byte)10, memValues ))
+            if(!adapter.I2CRead(240, 10, memValues ))
             {
                 // Any failed read returns at once, leaving rows already painted with new values
                 // and later rows with their old text.
@@ -639,21 +639,21 @@ namespace TALNETRA
                     // fall in those cells and are skipped below anyway.
                     case 11:
                         // 16 * i gives the row's first register. Example: i = 11 gives 176 (0xB0).
-                        if (!adapter.I2CRead((byte)(16 * i), (byte)14, memValues))
+                        if (!adapter.I2CRead((byte)(16 * i), 14, memValues))
                         {
                             StatusBox.AppendText("Failed to update regs\r\n");
                             return;
                         }
                         break;
                     case 15:
-                        if (!adapter.I2CRead((byte)(16 * i), (byte)10, memValues))
+                        if (!adapter.I2CRead((byte)(16 * i), 10, memValues))
                         {
                             StatusBox.AppendText("Failed to update regs\r\n");
                             return;
                         }
                         break;
                     default:
-                        if (!adapter.I2CRead((byte)(16 * i), (byte)16, memValues))
+                        if (!adapter.I2CRead((byte)(16 * i), 16, memValues))
                         {
                             StatusBox.AppendText("Failed to update regs\r\n");
                             return;

@@ -342,7 +342,7 @@ namespace TALNETRA
                 {
                     // Sign-magnitude: bit 15 is the sign, the low 15 bits the magnitude. For
                     // example 0x8000|0x4000 gives -0.5.
-                    float vd_f = (float)(((vd_result[0] & 0x7f) << 8 | vd_result[1]) / 32768.0 * Math.Pow(-1, (float)(vd_result[0] >> 7 & 0x01)));
+                    float vd_f = (float)(((vd_result[0] & 0x7f) << 8 | vd_result[1]) / 32768.0 * Math.Pow(-1, vd_result[0] >> 7 & 0x01));
                     VdPlot.Series["vd"].Points.AddXY(VdPlot.Series["vd"].Points.Count, vd_f);
                     if (VdPlot.Series["vd"].Points.Count >= 100)
                     {
@@ -387,7 +387,7 @@ namespace TALNETRA
                 if (IdCheckBox.Checked && adapter.I2CRead(176, 2, id_result))
                 {
                     // Same sign-magnitude decoding as vd.
-                    float id_f = (float)(((id_result[0] & 0x7f) << 8 | id_result[1]) / 32768.0 * Math.Pow(-1, (float)(id_result[0] >> 7 & 0x01)));
+                    float id_f = (float)(((id_result[0] & 0x7f) << 8 | id_result[1]) / 32768.0 * Math.Pow(-1, id_result[0] >> 7 & 0x01));
                     IdPlot.Series["id"].Points.AddXY(IdPlot.Series["id"].Points.Count, id_f);
                     if (IdPlot.Series["id"].Points.Count >= 100)
                     {
@@ -429,7 +429,6 @@ namespace TALNETRA
                     }
 
                     byte[] speed_result = new byte[2];
-                    bool sign = true;
                     if (adapter.I2CRead(162, 2, speed_result))
                     {
                         // Bit 15 is discarded before scaling, so the gauge shows magnitude only;
@@ -440,8 +439,7 @@ namespace TALNETRA
                             speed -= 32768;
                         }
                         speed = speed * 2;
-                        sign = (DirComboBox.SelectedIndex == 0);
-                        MeterDynamic(speed, sign);
+                        MeterDynamic(speed, DirComboBox.SelectedIndex == 0);
                     }
                 }
                 else //if faults read fails, stop timer and show an error

@@ -591,7 +591,7 @@ namespace TALNETRA
             {
                 // ASCII lowercase letters sit 32 above their uppercase forms, for example 'a' (97)
                 // becomes 'A' (65). The changed key passes every later check.
-                e.KeyChar = (char)((int)e.KeyChar - 32);
+                e.KeyChar = (char)(e.KeyChar - 32);
             }
             else if (e.KeyChar != (char)(Keys.Back))
             {
@@ -619,7 +619,7 @@ namespace TALNETRA
             if (e.KeyChar >= 'a' && e.KeyChar <= 'f') //Make sure character is uppercase
             {
                 // 'a'-'f' (97-102) minus 32 gives 'A'-'F' (65-70).
-                e.KeyChar = (char)((int)e.KeyChar-32);
+                e.KeyChar = (char)(e.KeyChar-32);
             }
             else if (e.KeyChar != (char)(Keys.Back))
             {

@@ -14,27 +14,19 @@ namespace TALNETRA
         private void NanoEepromSaveToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Holds register 0x03 so the live run mode can be put back after the save.
-            byte w;
+            byte current_mode;
 
             // Checked before the confirmation prompt so nothing in the register image is touched
             // when no device is attached.
             if (adapter.IsConnected == false) // verify connected
             {
-                string messageBoxText = "GUI not connected to device. Connect to device and try again.";
-                string caption = "Error";
-                MessageBoxButtons button = MessageBoxButtons.OK;
-                MessageBoxIcon icon = MessageBoxIcon.Error;
-                MessageBox.Show(messageBoxText, caption, button, icon);
+                MessageBox.Show("GUI not connected to device. Connect to device and try again.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
-            string messageBoxText1 = "Saving to nano EEPROM will overwrite all data currently saved to nano EEPROM. Do you wish to continue?";
-            string caption1 = "Attention";
-            MessageBoxButtons button1 = MessageBoxButtons.YesNo;
-            MessageBoxIcon icon1 = MessageBoxIcon.Warning;
             // Only an explicit Yes starts the save. Any other answer leaves the device and the
             // register image as they were.
-            if (MessageBox.Show(messageBoxText1, caption1, button1, icon1) == DialogResult.Yes)
+            if (MessageBox.Show("Saving to nano EEPROM will overwrite all data currently saved to nano EEPROM. Do you wish to continue?", "Attention", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
             {
                 ProgressBar.Value = 0;
                 // There are 16 chunk writes plus one final step, so the bar reaches its maximum by
@@ -47,9 +39,9 @@ namespace TALNETRA
                 // first chunk, which holds registers 0x00-0x0F.
                 adapter.chipMem[0xFF] = 0x55; // force eeprom NVM save, do not allow NVM save to be disabled by latch reset
                 // The stored image holds the run mode chosen in the GUI, not whatever value
-                // register 0x03 last held. The current byte is kept in w so it can be restored
-                // after the save.
-                w = adapter.chipMem[0x03]; // save the motor run mode
+                // register 0x03 last held. The current byte is kept in current_mode so it can be
+                // restored after the save.
+                current_mode = adapter.chipMem[0x03]; // save the motor run mode
                 adapter.chipMem[0x03] = motor.RunMode;
                 // 16 chunks of 16 bytes cover registers 0x00-0xFF. Chunk i starts at i * 16, so
                 // the last chunk starts at 0xF0.
@@ -59,12 +51,8 @@ namespace TALNETRA
                     // register numbers and image indexes stay in step.
                     if (adapter.NanoWrite((byte)(i * 16), adapter.chipMem.Skip(i * 16).Take(16).ToArray()) == false) // write 16 registers at a time
                     {
-                        adapter.chipMem[0x03] = w; // restore the motor run mode
-                        string messageBoxText = "Failed to write to nano eeprom.";
-                        string caption = "Error";
-                        MessageBoxButtons button = MessageBoxButtons.OK;
-                        MessageBoxIcon icon = MessageBoxIcon.Error;
-                        MessageBox.Show(messageBoxText, caption, button, icon);
+                        adapter.chipMem[0x03] = current_mode; // restore the motor run mode
+                        MessageBox.Show("Failed to write to nano eeprom.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         ProgressBar.Value = 0;
                         ProgressBar.Hide();
                         ProgressBarStatusTextBox.Text = "";
@@ -77,16 +65,12 @@ namespace TALNETRA
                 }
                 // Puts back the run mode byte replaced before the upload, so the in-memory image
                 // matches its earlier state.
-                adapter.chipMem[0x03] = w; // restore the motor run mode
+                adapter.chipMem[0x03] = current_mode; // restore the motor run mode
 
                 ProgressBar.PerformStep();
                 Thread.Sleep(50);
 
-                string messageBoxText2 = "Nano eeprom save successful.";
-                string caption2 = "Success";
-                MessageBoxButtons button2 = MessageBoxButtons.OK;
-                MessageBoxIcon icon2 = MessageBoxIcon.Information;
-                MessageBox.Show(messageBoxText2, caption2, button2, icon2);
+                MessageBox.Show("Nano eeprom save successful.", "Success", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 ProgressBar.Value = 0;
                 ProgressBar.Hide();
                 ProgressBarStatusTextBox.Text = "";
@@ -1448,9 +1432,7 @@ namespace TALNETRA
             StatusBox.AppendText(adapter.Report);
             adapter.I2CRead(49, 1, r);
 
-            // Both sides are cast to sbyte. Casting both the same way compares the same eight bits
-            // as a plain byte comparison would.
-            if (((sbyte)t) != ((sbyte)r[0]))
+            if (t != r[0])
             {
                 StatusBox.AppendText("Write failed" + "\r\n" + "\r\n");
                 return;

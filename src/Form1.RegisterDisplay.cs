@@ -340,8 +340,6 @@ namespace TALNETRA
         /// </summary>
         void SetReadWriteReg_0x14_0x23(byte[] data)
         {
-            // K2 is the second argument to VB0_GetVal and is fixed at 1 for this display.
-            double K2 = 1;
             InputTextBox8.Text = converter.TARGETID_MAX_GetVal(data[1]).ToString("F6");
             InputTextBox9.Text = converter.VS2_MAX2_GetVal(data[2]).ToString("F6");
             InputTextBox10.Text = converter.VS2_MAX1_GetVal(data[3]).ToString("F6");
@@ -349,7 +347,7 @@ namespace TALNETRA
             InputTextBox12.Text = converter.IS2_MAX_GetVal(data[5]).ToString("F6");
             // VB0 is the only field in this block whose conversion takes an extra factor besides
             // the register byte.
-            InputTextBox13.Text = converter.VB0_GetVal(data[6], K2).ToString("F6");
+            InputTextBox13.Text = converter.VB0_GetVal(data[6], 1).ToString("F6");
             InputTextBox14.Text = converter.DA1_SEL_GetVal(data[7]).ToString("D");
             InputTextBox15.Text = converter.DA2_SEL_GetVal(data[8]).ToString("D");
             InputTextBox16.Text = converter.DA3_SEL_GetVal(data[9]).ToString("D");

@@ -23,7 +23,6 @@ namespace TALNETRA
             int errors = 0;
             byte[] regBlockReadBack = new byte[16];
             byte[] piMemRegTestSaveBuffer = new byte[256];
-            string statusLabelText;
 
             // Indices 0-9 give 1-10 loops and later indices give steps of ten, so index 10 gives
             // 20 and index 11 gives 30.
@@ -59,8 +58,7 @@ namespace TALNETRA
                 for (int regIndex = 0; regIndex < 256; regIndex += 16)
                 {
                     string regBlockReadBackString = string.Empty;
-                    statusLabelText = "Performing register test... Loop " + (loopIndex + 1).ToString() + ": Reading regs 0x" + (regIndex).ToString("X2") + " - 0x" + (regIndex + 15).ToString("X2");
-                    RegisterTestStatusLabel.Text = statusLabelText;
+                    RegisterTestStatusLabel.Text = "Performing register test... Loop " + (loopIndex + 1).ToString() + ": Reading regs 0x" + (regIndex).ToString("X2") + " - 0x" + (regIndex + 15).ToString("X2");
                     RegisterTestStatusLabel.Update();
 
                     // Blocks 0xB0 and 0xF0 are read short, 14 and 10 bytes, so their remaining
@@ -151,14 +149,12 @@ namespace TALNETRA
 
             // Errors can only occur from loop 2 on, but totalReads also includes the bytes from
             // the reference loop.
-            statusLabelText = "Register test complete. " + errors.ToString() + " errors out of " + totalReads.ToString() + " total reads.";
-            RegisterTestStatusLabel.Text = statusLabelText;
+            RegisterTestStatusLabel.Text = "Register test complete. " + errors.ToString() + " errors out of " + totalReads.ToString() + " total reads.";
             ClearErrorsButton.Enabled = true;
         }
         private void NewRegisterTest()
         {
             int testLoopCount;
-            string statusLabelText;
             int totalReads = 0;
             int errors = 0;
             int loopIndex;
@@ -169,7 +165,7 @@ namespace TALNETRA
             byte bufferStart = 0;
             byte[] i2cReadBack = { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };
             byte[] blank = { 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF };
-            byte[] rReadBack = new byte[16];
+            byte[] zeroes = new byte[16];
             // The combo box text must parse as a base 10 integer or Convert throws. A value of
             // zero skips the loop and reports zero errors out of zero reads.
             testLoopCount = Convert.ToInt32(TestLoopCountComboBox.Text, 10);
@@ -291,7 +287,7 @@ namespace TALNETRA
                     }
 
                     //Write zeroes
-                    adapter.I2CWrite(blockStart, rReadBack.Take(blockReadCount).ToArray());
+                    adapter.I2CWrite(blockStart, zeroes.Take(blockReadCount).ToArray());
                     RegisterTestProgressBar.PerformStep();
 
                     //Read Back zeroes
@@ -336,8 +332,7 @@ namespace TALNETRA
                     }
                 }
             }
-            statusLabelText = "Register test complete. " + errors.ToString() + " errors out of " + totalReads.ToString() + " total reads.";
-            RegisterTestStatusLabel.Text = statusLabelText;
+            RegisterTestStatusLabel.Text = "Register test complete. " + errors.ToString() + " errors out of " + totalReads.ToString() + " total reads.";
             ClearErrorsButton.Enabled = true;
         }
 

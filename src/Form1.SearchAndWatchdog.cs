@@ -97,8 +97,7 @@ namespace TALNETRA
 
             // Bit 7 of register 0 must read as 1 for the link to count as up; a failed read or a
             // clear bit both report a lost connection.
-            byte coe = (byte)((registerRead[0] >> 7) & 0x01);
-            if (coe == 0)
+            if (((registerRead[0] >> 7) & 0x01) == 0)
                 return false;
             return true;
         }
